@@ -1,0 +1,10 @@
+using DAL;
+using DAL.Interfaces.Region;
+using Entities.DomainEntities;
+
+namespace Managers.Managers.Region
+{
+    public class RegionManager
+    {
+    }
+}

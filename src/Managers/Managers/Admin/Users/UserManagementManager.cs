@@ -1,0 +1,130 @@
+namespace Managers.Managers.Admin.Users
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using DAL.Interfaces.UserManagement;
+    using Entities.DomainEntities;
+    using Entities.ViewModelEntities;
+
+    public class UserManagementManager : Managers.ManagerBaseGeneric<User>
+    {
+        public int AddADUserIntoDB(UserManagementViewModelEntities userViewModelEntity)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            User arte = new User();
+            arte.UserName = userViewModelEntity.UserName;
+            arte.FirstName = userViewModelEntity.FirstName;
+            arte.LastName = userViewModelEntity.LastName;
+            arte.EmailID = userViewModelEntity.EmailID;
+            arte.Address = userViewModelEntity.Address;
+            arte.PhoneNo = userViewModelEntity.PhoneNo;
+            arte.StatusForEdit = userViewModelEntity.StatusForEdit;
+            arte.CreatedBy = userViewModelEntity.CreatedBy;
+            arte.UserTypeId = userViewModelEntity.UserTypeId;
+            arte.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
+            arte.UserGroupID = userViewModelEntity.UserGroupID;
+            return _iUserManagementAccess.AddADUserIntoDB(arte);
+        }
+
+        public int UpdateUserDetails(UserManagementViewModelEntities userViewModelEntity)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            User arte = new User();
+            arte.UserID = userViewModelEntity.UserId;
+            arte.Address = userViewModelEntity.Address;
+            arte.PhoneNo = userViewModelEntity.PhoneNo;
+            arte.StatusForEdit = userViewModelEntity.StatusForEdit;
+            arte.UpdatedBy = userViewModelEntity.UpdatedBy;
+            arte.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
+            arte.UserGroupID = userViewModelEntity.UserGroupID;
+
+            return _iUserManagementAccess.UpdateUserDetails(arte);
+        }
+
+        public int DeleteUser(int UserId)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.DeleteUser(UserId);
+        }
+
+        public string IsAuthenticated(string userName)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.IsAuthenticated(userName);
+        }
+
+
+        public List<User> SearchUsers(
+           String sortBy, String Sorder, int PageNo, int pageSize, string UserName, string firstName, string lastName, string email, out double recordCount)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.SearchUsers(sortBy, Sorder, PageNo, pageSize, UserName, firstName, lastName, email, out recordCount);
+        }
+
+        /// <summary>
+        /// This function will call the DAL to get the user with the given user id
+        /// </summary>
+        /// <returns>Return the user Model</returns>
+        public UserManagementViewModelEntities UserGetById(int userid)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            UserManagementViewModelEntities userViewModelEntity = new UserManagementViewModelEntities();
+            User objUser = _iUserManagementAccess.UserGetById(userid);
+            userViewModelEntity.UserId = objUser.UserID;
+            userViewModelEntity.UserName = objUser.UserName;
+            userViewModelEntity.FirstName = objUser.FirstName;
+            userViewModelEntity.LastName = objUser.LastName;
+            userViewModelEntity.EmailID = objUser.EmailID;
+            userViewModelEntity.StatusForEdit = objUser.StatusForEdit;
+            userViewModelEntity.PhoneNo = objUser.PhoneNo;
+            userViewModelEntity.Address = objUser.Address;
+            userViewModelEntity.SelectedDateFormat = objUser.SelectedDateFormat;
+            userViewModelEntity.UserGroupID = objUser.UserGroupID;
+            userViewModelEntity.UserGroupName = objUser.UserGroupName;
+            return userViewModelEntity;
+
+        }
+
+        public List<CustomHirarchy> GetCustomHirarchy()
+        {
+            IUserManagementAccess objUserManagement = DataAccessFactory.GetUserManagementInterface();
+            return objUserManagement.GetCustomHirarchy();
+        }
+
+        public List<FolderStructure> GetFolderStructure(int DepatId)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.GetFolderStructure(DepatId);
+        }
+        public String InsertControlValue(String Value)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.InsertControlValue(Value);
+        }
+
+        public int SaveUserRights(DataTable dtrights)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.SaveUserRights(dtrights);
+        }
+
+        public IList<UserRights> GetUserRigths(int UserId)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.GetUserRigths(UserId);
+        }
+
+        public int AssignRightsFromRightTemplate(UserRights objUserRight)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.AssignRightsFromRightTemplate(objUserRight);
+        }
+
+        public UserViewModel GetAllUsers(UserSearchItem objSearchItem)
+        {
+            IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
+            return _iUserManagementAccess.GetAllUsers(objSearchItem);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Entities.DomainEntities;
+
+namespace Managers.Managers.Department
+{
+    public class DepartmentManager : Managers.ManagerBaseGeneric<DepartmentDetails>
+    {
+    }
+}
