@@ -1,5 +1,4 @@
 using DAL;
-using DAL.Interfaces.Region;
 using Entities.DomainEntities;
 
 namespace Managers.Managers.Region

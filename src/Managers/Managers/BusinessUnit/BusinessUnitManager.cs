@@ -4,7 +4,7 @@ using Entities.ViewModelEntities.BusinessUnit;
 
 namespace Managers.Managers.BusinessUnit
 {
-    public class BusinessUnitManager : Managers.ManagerBaseGeneric<User>
+    public class BusinessUnitManager : ManagerBaseGeneric<User>
     {
         public LstBusinessUnitItems GetBusinessUnitList()
         {

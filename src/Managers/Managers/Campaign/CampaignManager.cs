@@ -5,7 +5,7 @@ using Entities.DomainEntities;
 
 namespace Managers.Managers.Campaign
 {
-    public class CampaignManager : Managers.ManagerBaseGeneric<CampaignBase>
+    public class CampaignManager : ManagerBaseGeneric<CampaignBase>
     {
         public CampaignViewModelEntity GetCampaignList(CampaignSearchItem objSearchItem)
         {

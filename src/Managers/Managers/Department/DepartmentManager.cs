@@ -2,7 +2,7 @@ using Entities.DomainEntities;
 
 namespace Managers.Managers.Department
 {
-    public class DepartmentManager : Managers.ManagerBaseGeneric<DepartmentDetails>
+    public class DepartmentManager : ManagerBaseGeneric<DepartmentDetails>
     {
     }
 }

@@ -5,7 +5,7 @@ using DAL.Interfaces.Exchange;
 
 namespace Managers.Managers.Exchange
 {
-    public class ExchangeManager : Managers.ManagerBaseGeneric<Entities.ViewModelEntities.Exchange.Exchange>
+    public class ExchangeManager : ManagerBaseGeneric<Entities.ViewModelEntities.Exchange.Exchange>
     {
         public ExchangeViewModelEntity GetExchangeItemList(ExchangeSearchItem objSearchItem, int UserId)
         {

@@ -194,7 +194,7 @@ namespace Managers.Managers.Admin.Masters
             IMasterAccess iMasterAccess = DataAccessFactory.GetMasterInterface();
             return iMasterAccess.AssignDepartmentTemplate(objDepartment);
         }
-        public int SaveBusinessUnit(BusinessUnit objBU)
+        public int SaveBusinessUnit(Entities.DomainEntities.BusinessUnit objBU)
         {
             IMasterAccess iMasterAccess = DataAccessFactory.GetMasterInterface();
             return iMasterAccess.SaveBusinessUnit(objBU);
@@ -206,12 +206,12 @@ namespace Managers.Managers.Admin.Masters
             return iMasterAccess.GetBusinessUnitList(objListBU);
         }
 
-        public int ActiveInactiveBusinessUnit(BusinessUnit objBU)
+        public int ActiveInactiveBusinessUnit(Entities.DomainEntities.BusinessUnit objBU)
         {
             IMasterAccess iMasterAccess = DataAccessFactory.GetMasterInterface();
             return iMasterAccess.ActiveInactiveBusinessUnit(objBU);
         }
-        public BusinessUnit GetBusinessUnit(int BUID)
+        public Entities.DomainEntities.BusinessUnit GetBusinessUnit(int BUID)
         {
             IMasterAccess iMasterAccess = DataAccessFactory.GetMasterInterface();
             return iMasterAccess.GetBusinessUnit(BUID);
@@ -246,7 +246,7 @@ namespace Managers.Managers.Admin.Masters
             return iMasterAccess.GetDropDownValues(objLstMetadataItems);
         }
 
-        public IList<BusinessUnit> GetBusinessUnits()
+        public IList<Entities.DomainEntities.BusinessUnit> GetBusinessUnits()
         {
             IMasterAccess iMasterAccess = DataAccessFactory.GetMasterInterface();
             return iMasterAccess.GetBusinessUnits();

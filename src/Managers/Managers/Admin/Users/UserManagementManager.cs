@@ -7,7 +7,7 @@ namespace Managers.Managers.Admin.Users
     using Entities.DomainEntities;
     using Entities.ViewModelEntities;
 
-    public class UserManagementManager : Managers.ManagerBaseGeneric<User>
+    public class UserManagementManager : ManagerBaseGeneric<User>
     {
         public int AddADUserIntoDB(UserManagementViewModelEntities userViewModelEntity)
         {

@@ -7,7 +7,7 @@ namespace Managers.Managers.Admin.Users
     using Entities.DomainEntities;
     using Entities.ViewModelEntities;
 
-    public class UserManager : Managers.ManagerBaseGeneric<User>
+    public class UserManager : ManagerBaseGeneric<User>
     {
         public int AddADUserIntoDB(UserManagementViewModelEntities userViewModelEntity)
         {

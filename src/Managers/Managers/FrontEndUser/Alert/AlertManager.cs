@@ -5,7 +5,7 @@ namespace Managers.Managers.FrontEndUser.Alert
     using Entities.DomainEntities;
     using Entities.ViewModelEntities.FrontEndUser.Alert;
 
-    public class AlertManager : Managers.ManagerBaseGeneric<Entities.DomainEntities.User>
+    public class AlertManager : ManagerBaseGeneric<Entities.DomainEntities.User>
     {
         public AlertViewModelEntity.AlertItems GetAlertItems(AlertViewModelEntity.AlertItems objAlert)
         {

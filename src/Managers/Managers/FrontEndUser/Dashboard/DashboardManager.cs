@@ -2,7 +2,6 @@ namespace Managers.Managers.FrontEndUser.Dashboard
 {
     using System.Collections.Generic;
     using DAL.Interfaces.FrontEndUser.Alert;
-    using DAL.Interfaces.FrontEndUser.Comments;
     using DAL.Interfaces.FrontEndUser.Dashboard;
     using DAL.Interfaces.FrontEndUser.Notification;
     using DAL.Interfaces.FrontEndUser.Task;
@@ -11,9 +10,8 @@ namespace Managers.Managers.FrontEndUser.Dashboard
     using Entities.ViewModelEntities.FrontEndUser.Notification;
     using Entities.ViewModelEntities.FrontEndUser.Task;
     using Entities.ViewModelEntities.FrontEndUser.UserComment;
-    using Shared;
 
-    public class DashboardManager : Managers.ManagerBaseGeneric<Entities.DomainEntities.User>
+    public class DashboardManager : ManagerBaseGeneric<Entities.DomainEntities.User>
     {
         public AlertViewModelEntity.AlertItems GetAlertItems(string userID, int selectedPage)
         {

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Entities.DomainEntities;
-using Entities.Helper;
-using Entities.ViewModelEntities.ReportGeneration;
-using Entities.ElasticSearchEntities;
 using Entities;
 
 using System.Data;

@@ -1,0 +1,12 @@
+using Entities.ViewModelEntities.BusinessUnit;
+
+namespace DAL.Interfaces.BusinessUnit
+{
+    public interface IBusinessUnitAccess
+    {
+        LstBusinessUnitItems GetBusinessUnitList();
+        LstBusinessUnitItems SearchBusinessUnit(string strSearch);
+        LstBusinessUnitItems EditBusinessUnitList(int intBusinessID);
+        int UpdateBusinessUnit(BusinessUnitItem BusinessUnitItem);
+    }
+}

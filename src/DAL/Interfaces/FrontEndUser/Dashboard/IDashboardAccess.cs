@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Entities.DomainEntities;
+using Entities.ViewModelEntities.FrontEndUser.Alert;
+using Entities.ViewModelEntities.FrontEndUser.Notification;
+using Entities.ViewModelEntities.FrontEndUser.Task;
+using Entities.ViewModelEntities.FrontEndUser.UserComment;
+
+namespace DAL.Interfaces.FrontEndUser.Dashboard
+{
+    public interface IDashboardAccess
+    {
+        AlertViewModelEntity.AlertItems GetAlertItems(string userID, int selectedPage);
+        UserCommentViewEntityModel.UserCommentItems GetUserCommentItems(string userID);
+        UserCommentViewEntityModel.clsUserComment GetUserCommentList(UserCommentViewEntityModel.clsUserComment objComment);
+        TaskViewModelEntity.TaskItems GetTaskItems(string userID);
+        TaskViewModelEntity.TaskItems GetSortedTaskItems(string userID, string SortBy, string SortOrder);
+        NotificationViewModelEntity.NotificationItems GetDashboardNotificationItems(string userID, int counter, int selectedPage);
+        NotificationViewModelEntity.NotificationItems GetSortedNotificationItems(string userID, string SortBy, string SortOrder, int selectedPage);
+        void OnTheFly();
+        List<CalendarEvents> GetCalendarEvents(CalendarEvents objEvent);
+        AssetDomainEntity GetCalendarEventInfo(int DocumentID);
+    }
+}

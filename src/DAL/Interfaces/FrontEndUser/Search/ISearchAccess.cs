@@ -1,0 +1,8 @@
+
+namespace DAL.Interfaces.FrontEndUser.Search
+{
+    public interface ISearchAccess
+    {
+        int test();
+    }
+}

@@ -1,0 +1,8 @@
+
+namespace DAL.Interfaces.FrontEndUser.Workflow
+{
+    public interface IWorkflowAccess
+    {
+        int test();
+    }
+}

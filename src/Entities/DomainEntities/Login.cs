@@ -1,0 +1,6 @@
+namespace Entities.DomainEntities
+{
+    public class Login
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Entities
+{
+    public enum EntityType
+    {
+        Language,
+        Country,
+        Supplier,
+        BusinessUnit,
+        Department,
+        DocumentType,
+        Metadata,
+        UserGroup
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.Country
+{
+    public class ListCountryItems
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.Department
+{
+    public class ListDepartmentItems
+    {
+    }
+}

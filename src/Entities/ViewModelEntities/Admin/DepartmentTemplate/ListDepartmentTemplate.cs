@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.DepartmentTemplate
+{
+    public class ListDepartmentTemplate
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.DocTypeTemplate
+{
+    public class ListDocTypeTemplate
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.Language
+{
+    public class LanguageDetail
+    {
+    }
+}

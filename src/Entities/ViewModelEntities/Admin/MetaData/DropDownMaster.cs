@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.MetaData
+{
+    public class DropDownMaster
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.OnLineImage
+{
+    public class OnLineImageVME
+    {
+    }
+}

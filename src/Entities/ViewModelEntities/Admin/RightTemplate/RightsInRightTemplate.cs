@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.RightTemplate
+{
+    public class RightsInRightTemplate
+    {
+    }
+}

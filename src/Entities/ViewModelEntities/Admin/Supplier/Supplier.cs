@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.Supplier
+{
+    public class Supplier
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Admin.UserGroup
+{
+    public class ApplicationUserGroup
+    {
+    }
+}

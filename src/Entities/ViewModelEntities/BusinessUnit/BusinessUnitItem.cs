@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.BusinessUnit
+{
+    public class BusinessUnitItem
+    {
+    }
+}

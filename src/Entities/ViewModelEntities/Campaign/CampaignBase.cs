@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Campaign
+{
+    public class CampaignBase : EntitiesBase
+    {
+    }
+}

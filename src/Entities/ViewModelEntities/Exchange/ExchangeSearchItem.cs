@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Exchange
+{
+    public class ExchangeSearchItem
+    {
+    }
+}

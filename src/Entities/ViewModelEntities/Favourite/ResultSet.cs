@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Favourite
+{
+    public class ResultSet
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entities.ViewModelEntities.FrontEndUser.Alert
+{
+    public class AlertViewModelEntity
+    {
+
+        public class AlertItems
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.FrontEndUser.Document
+{
+    public class FolderHierarchy
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entities.ViewModelEntities.FrontEndUser.Notification
+{
+    public class NotificationViewModelEntity : EntitiesBase
+    {
+
+        public class NotificationItems
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.FrontEndUser.Search
+{
+    public class SearchList
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.FrontEndUser.Task
+{
+    public class TaskDetail
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entities.ViewModelEntities.FrontEndUser.Task
+{
+    public class TaskViewModelEntity
+    {
+
+        public class TaskItems
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities.Support
+{
+    public class SupportSearchItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Entities.ViewModelEntities
+{
+    public class UserSearchItem
+    {
+    }
+}
