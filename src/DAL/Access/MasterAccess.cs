@@ -15,7 +15,7 @@ using System.Data;
 
 namespace DAL
 {
-    public class MasterAccess : DataAccessBase, IMasterAccess
+    public partial class MasterAccess : DataAccessBase, IMasterAccess
     {
         public MasterAccess(SQLDataAccessFactory factory)
             : base(factory)
@@ -42,16 +42,12 @@ namespace DAL
         public int GetMaxUniqueFolderIDInDocType() => throw new NotImplementedException();
         public IList<Folder> GetFoldersInDocType(int DoctypeID) => throw new NotImplementedException();
         public IList<Metadata> GetMetadataInDocType(int DoctypeID) => throw new NotImplementedException();
-        public IList<DocTypeTemplate> GetAllActiveDocTypeTemplates() => throw new NotImplementedException();
-        public int AssignDocTypeTemplate(DocumentType objDocumentType) => throw new NotImplementedException();
         public ListDepartmentItems GetDepartmentList(ListDepartmentItems objDepartment) => throw new NotImplementedException();
         public int DeleteDepartment(DepartmentDetails objDepartment) => throw new NotImplementedException();
         public DepartmentDetails GetDepartmentByID(int DepartmentID) => throw new NotImplementedException();
         public int EditDepartment(DepartmentDetails objDepartment) => throw new NotImplementedException();
         public int SaveDepartment(DepartmentDetails objDepartment) => throw new NotImplementedException();
         public IList<DocumentType> GetDocTypesInDepartment(int departmentId, bool notIn = false) => throw new NotImplementedException();
-        public IList<DepartmentTemplate> GetAllActiveDepartmentTemplates() => throw new NotImplementedException();
-        public int AssignDepartmentTemplate(DepartmentDetails objDepartment) => throw new NotImplementedException();
         public int SaveBusinessUnit(Entities.DomainEntities.BusinessUnit objBU) => throw new NotImplementedException();
         public LstBusinessUnitItems GetBusinessUnitList(LstBusinessUnitItems objListBU) => throw new NotImplementedException();
         public int ActiveInactiveBusinessUnit(Entities.DomainEntities.BusinessUnit objBU) => throw new NotImplementedException();
@@ -62,40 +58,6 @@ namespace DAL
         public LstMetaData GetMetadataList(LstMetaData objLstMetadataItems) => throw new NotImplementedException();
         public DropDownMaster GetDropDownValues(DropDownMaster objLstMetadataItems) => throw new NotImplementedException();
         public IList<Entities.DomainEntities.BusinessUnit> GetBusinessUnits() => throw new NotImplementedException();
-        public IList<User> GetHierarchyUsers(Approver objApprover, bool notInApprovers = false) => throw new NotImplementedException();
-        public IList<Approver> GetHierarchyForApprovers(Approver objApprover) => throw new NotImplementedException();
-        public int SaveAssignedApprovers(Approver objApprover) => throw new NotImplementedException();
-        public int SaveOnLineImageSizes(DataTable dtOnLineImageSize, InputParam objInput) => throw new NotImplementedException();
-        public int EditOnLineImageSizes(DataTable dtOnLineImageSize, InputParam objInput) => throw new NotImplementedException();
-        public UserGroup GetUserGroup(UserGroup objUserGroup) => throw new NotImplementedException();
-        public ApplicationUserGroup GetAppUserGroupRightBYGroupID(ApplicationUserGroup objappUserGrouprght) => throw new NotImplementedException();
-        public ListUserGroup GetUserGroupList(ListUserGroup objLstobjUserGroupItems, bool isActive = false) => throw new NotImplementedException();
-        public int SaveUserGroup(UserGroup objUserGroup) => throw new NotImplementedException();
-        public int SaveAppUserGroupRights(DataTable dtApprights) => throw new NotImplementedException();
-        public IList<RightsInUserGroup> GetRigthsInUserGroup(int UserGroupID) => throw new NotImplementedException();
-        public ApplicationUserGroup GetAllAppRights(ApplicationUserGroup objappUserGroup) => throw new NotImplementedException();
-        public IList<UserGroup> GetAllActiveUserGroup() => throw new NotImplementedException();
-        public OnLineImageVME GetALLOnLineImagesSize(InputParam objInput) => throw new NotImplementedException();
-        public OnLineImageVME GetOnlineImageSizeList(CommonSearchItemAdmin objCommonSearch) => throw new NotImplementedException();
-        public int CheckOnlineImage(int BUID, int CountryID) => throw new NotImplementedException();
-        public IList<Hierarchy> GetHierarchies() => throw new NotImplementedException();
-        public IList<NewHierarchy> GetNewHierarchy() => throw new NotImplementedException();
-        public int SaveCatalogMetadata(Metadata objMetadata) => throw new NotImplementedException();
-        public Metadata GetCatalogMetadata(int MetadataID) => throw new NotImplementedException();
-        public LstMetaData GetCatalogMetadataList(LstMetaData objLstMetadataItems) => throw new NotImplementedException();
-        public DropDownMaster GetCatalogDropDownValues(DropDownMaster objLstMetadataItems) => throw new NotImplementedException();
-        public IList<Metadata> GetCatalogMetaDataList(bool IsActive = true) => throw new NotImplementedException();
-        public DropDownMaster GetCatalogDropDownValueList(int CatalogDropDownID) => throw new NotImplementedException();
-        public int ActiveInactiveCatalogMetadata(Metadata objMetadata) => throw new NotImplementedException();
-        public int SaveCatalogMetadataGroup(MetaDataAssociation Associations) => throw new NotImplementedException();
-        public ListCatalogMetadataGroup GetCatalogMetadataGroupList(ListCatalogMetadataGroup objLstMetadataItems) => throw new NotImplementedException();
-        public CatalogMetadata GetMetadataGroupByID(CatalogMetadata objLstMetadataItems) => throw new NotImplementedException();
-        public MetaDataAssociation GetMetadataAssociations(MetaDataAssociation obj) => throw new NotImplementedException();
-        public int ActiveInactiveCatalogGroup(CatalogMetadata objMetadata) => throw new NotImplementedException();
-        public IList<Metadata> GetAllCatalogMetadataGroup(string CatalogMetadataIds = null) => throw new NotImplementedException();
-        public MetaDataAssociation GetGroupCatalogItems(int GroupID, int Sequence) => throw new NotImplementedException();
-        public MetaDataAssociation GetCatalogItems(MetaDataAssociation CatalogMetadataId) => throw new NotImplementedException();
-        public bool IsSequenceExists(string objMetadata) => throw new NotImplementedException();
         public int IsExistsEntityName(int entityID, EntityType Type, string entityname) => throw new NotImplementedException();
     }
 }

@@ -9,7 +9,7 @@ using System.Data;
 
 namespace DAL
 {
-    public class UserAccess : DataAccessBase, IUser, IMyProfileAccess, IFrontEndUserAccess
+    public partial class UserAccess : DataAccessBase, IUser, IMyProfileAccess, IFrontEndUserAccess
     {
         public UserAccess(SQLDataAccessFactory factory)
             : base(factory)
@@ -33,6 +33,5 @@ namespace DAL
         public String InsertControlValue(String Value) => throw new NotImplementedException();
         public int SaveUserRights(DataTable dtrights) => throw new NotImplementedException();
         public IList<UserRights> GetUserRigths(int UserId) => throw new NotImplementedException();
-        public int AssignRightsFromRightTemplate(UserRights objUserRight) => throw new NotImplementedException();
     }
 }
