@@ -1,5 +1,4 @@
 using DAL.Interfaces.FrontEndUser.Workflow;
-using System;
 
 namespace DAL
 {
@@ -10,6 +9,6 @@ namespace DAL
         {
         }
 
-        public int test() => throw new NotImplementedException();
+        public int test() => ScalarInt("SELECT COUNT(*) FROM Task WHERE Status = 'Pending'");
     }
 }

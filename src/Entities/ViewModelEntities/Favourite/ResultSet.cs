@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities.Favourite
 {
     public class ResultSet
     {
+        public int Result { get; set; }
     }
 }

@@ -1,10 +1,17 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.FrontEndUser.Task
 {
     public class TaskViewModelEntity
     {
+        public int TaskID { get; set; }
+        public int DocumentID { get; set; }
+        public int ApprovalLevel { get; set; }
+        public string Title { get; set; }
 
         public class TaskItems
         {
+            public List<TaskViewModelEntity> TaskList { get; set; }
         }
     }
 }
