@@ -1,6 +1,7 @@
 using DAL.Interfaces.LogIn;
 using Entities.DomainEntities;
-using System;
+using System.Data;
+using System.Linq;
 
 namespace DAL
 {
@@ -11,8 +12,14 @@ namespace DAL
         {
         }
 
-        public Login IsAuthenticated(string userName) => throw new NotImplementedException();
-        public Login GetAppUserGroupRightBYGroupID(Login objUser) => throw new NotImplementedException();
-        public int GetUserID(string userName) => throw new NotImplementedException();
+        public Login IsAuthenticated(string userName) => Single<Login>("SELECT u.UserID, u.UserName, u.FirstName, u.LastName, u.EmailID, u.Password, u.UserTypeId, u.SelectedDateFormat, u.UserGroupID, g.UserGroupName FROM Users u LEFT JOIN UserGroup g ON g.UserGroupID = u.UserGroupID WHERE u.UserName = @p0 AND u.IsDeleted = 0 AND u.StatusForEdit = 1", userName);
+
+        public Login GetAppUserGroupRightBYGroupID(Login objUser)
+        {
+            objUser.Rights = Table("SELECT a.RightName FROM UserGroupRight r JOIN ApplicationRight a ON a.ApplicationRightID = r.ApplicationRightID WHERE r.UserGroupID = @p0 ORDER BY a.RightName", objUser.UserGroupID).AsEnumerable().Select(r => (string)r[0]).ToList();
+            return objUser;
+        }
+
+        public int GetUserID(string userName) => ScalarInt("SELECT UserID FROM Users WHERE UserName = @p0 AND IsDeleted = 0", userName);
     }
 }

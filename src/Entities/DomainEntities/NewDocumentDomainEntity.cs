@@ -2,5 +2,6 @@ namespace Entities.DomainEntities
 {
     public class NewDocumentDomainEntity
     {
+        public int DraftID { get; set; }
     }
 }

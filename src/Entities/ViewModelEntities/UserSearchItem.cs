@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities
 {
     public class UserSearchItem
     {
+        public string SearchText { get; set; }
     }
 }

@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+using Entities.DomainEntities;
+
 namespace Entities.ViewModelEntities
 {
     public class UserViewModel
     {
+        public List<User> Users { get; set; }
     }
 }
