@@ -13,6 +13,7 @@ namespace Entities.DomainEntities
         public bool StatusForEdit { get; set; }
         public int UserTypeId { get; set; }
         public string SelectedDateFormat { get; set; }
+        public int ApprovalLevel { get; set; }
         public int UserGroupID { get; set; }
         public string UserGroupName { get; set; }
         public int UserGroupType { get; set; }

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.FrontEndUser.Document
 {
     public class DocumentItems
     {
+        public List<DocumentDetails> Items { get; set; }
     }
 }
