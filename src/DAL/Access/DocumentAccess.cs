@@ -96,8 +96,8 @@ namespace DAL
         public DocumentMetadataDomainEntity UpdateDocumentInfo(DocumentMetadataDomainEntity objDoc) => SaveDocument(objDoc);
         public int SavePersonalDocument(PersonalDocument objDoc) => Insert("INSERT INTO PersonalDocument (UserID, Title, FileName, FileData) VALUES (@p0, @p1, @p2, @p3)", objDoc.UserID, objDoc.Title, objDoc.FileName, objDoc.FileData);
         public NewDocumentDomainEntity GetTaskDetailsForEdit(NewDocumentDomainEntity objDoc) => Info(objDoc, Row("Document", TaskDoc, objDoc.TaskID));
-        public DocumentMetadataDomainEntity GetTaskMetaDataDetails(DocumentMetadataDomainEntity objDoc) => Meta(objDoc, "Document", ScalarInt(TaskDoc, objDoc.TaskID));
-        public NewDocumentDomainEntity GetApproversForTask(NewDocumentDomainEntity objDoc) => Approvers(objDoc, "Document", ScalarInt(TaskDoc, objDoc.TaskID));
+        public DocumentMetadataDomainEntity GetTaskMetaDataDetails(DocumentMetadataDomainEntity objDoc) => Meta(objDoc, "Document", ScalarInt("SELECT " + TaskDoc, objDoc.TaskID));
+        public NewDocumentDomainEntity GetApproversForTask(NewDocumentDomainEntity objDoc) => Approvers(objDoc, "Document", ScalarInt("SELECT " + TaskDoc, objDoc.TaskID));
         public NewDocumentDomainEntity GetDocumentBasicDetails(NewDocumentDomainEntity objDoc) => Info(objDoc, GetAssetMetadataByDocumentID(objDoc.DocumentID));
 
         public NewDocumentDomainEntity spGetSearchList(NewDocumentDomainEntity objDoc)
