@@ -1,25 +1,13 @@
-using DAL.Interfaces.Admin.Masters;
-using Entities;
 using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.Country;
-using Entities.ViewModelEntities.Admin.Department;
-using Entities.ViewModelEntities.Admin.Language;
-using Entities.ViewModelEntities.Admin.MetaData;
-using Entities.ViewModelEntities.Admin.OnLineImage;
-using Entities.ViewModelEntities.Admin.Supplier;
-using Entities.ViewModelEntities.Admin.UserGroup;
-using Entities.ViewModelEntities.BusinessUnit;
-using System;
 using System.Collections.Generic;
-using System.Data;
 
 namespace DAL
 {
     public partial class MasterAccess
     {
-        public IList<DocTypeTemplate> GetAllActiveDocTypeTemplates() => throw new NotImplementedException();
-        public int AssignDocTypeTemplate(DocumentType objDocumentType) => throw new NotImplementedException();
-        public IList<DepartmentTemplate> GetAllActiveDepartmentTemplates() => throw new NotImplementedException();
-        public int AssignDepartmentTemplate(DepartmentDetails objDepartment) => throw new NotImplementedException();
+        public IList<DocTypeTemplate> GetAllActiveDocTypeTemplates() => List<DocTypeTemplate>("SELECT * FROM DocTypeTemplate WHERE IsActive=1");
+        public int AssignDocTypeTemplate(DocumentType objDocumentType) => Execute("INSERT INTO Folder (DocumentTypeID,FolderName,ParentFolderID,UniqueFolderID) SELECT @p0, FolderName, ParentFolderID+(ParentFolderID>0)*m, UniqueFolderID+m FROM Folder, (SELECT MAX(UniqueFolderID) m FROM Folder) WHERE DocTypeTemplateID=@p1; INSERT OR IGNORE INTO DocumentTypeMetadata SELECT @p0, MetadataID, Sequence FROM DocTypeTemplateMetadata WHERE DocTypeTemplateID=@p1", objDocumentType.DocumentTypeID, objDocumentType.DocTypeTemplateID);
+        public IList<DepartmentTemplate> GetAllActiveDepartmentTemplates() => List<DepartmentTemplate>("SELECT * FROM DepartmentTemplate WHERE IsActive=1");
+        public int AssignDepartmentTemplate(DepartmentDetails objDepartment) => Execute("INSERT OR IGNORE INTO DepartmentDocumentType SELECT @p0, DocumentTypeID FROM DepartmentTemplateDocType WHERE DepartmentTemplateID=@p1", objDepartment.DepartmentID, objDepartment.DepartmentTemplateID);
     }
 }

@@ -1,16 +1,9 @@
-using DAL.Interfaces.FrontEndUser;
-using DAL.Interfaces.FrontEndUser.MyProfile;
-using DAL.Interfaces.UserManagement;
-using Entities.DomainEntities;
 using Entities.ViewModelEntities;
-using System;
-using System.Collections.Generic;
-using System.Data;
 
 namespace DAL
 {
     public partial class UserAccess
     {
-        public int AssignRightsFromRightTemplate(UserRights objUserRight) => throw new NotImplementedException();
+        public int AssignRightsFromRightTemplate(UserRights objUserRight) => Execute("DELETE FROM UserRights WHERE UserID=@p0; INSERT INTO UserRights SELECT NULL,@p0,BUID,CountryID,DepartmentID,DocumentTypeID,FolderID,CanView,CanEdit,CanApprove FROM RightTemplateRight WHERE RightTemplateID=@p1", objUserRight.UserID, objUserRight.RightTemplateID);
     }
 }

@@ -2,5 +2,7 @@ namespace Entities.DomainEntities
 {
     public class Metadata
     {
+        public int MetadataID { get; set; }
+        public int Sequence { get; set; }
     }
 }

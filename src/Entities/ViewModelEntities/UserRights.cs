@@ -12,5 +12,6 @@ namespace Entities.ViewModelEntities
         public bool CanView { get; set; }
         public bool CanEdit { get; set; }
         public bool CanApprove { get; set; }
+        public int RightTemplateID { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities.Admin.DepartmentTemplate
 {
     public class ListDepartmentTemplate
     {
+        public DomainEntities.DepartmentTemplate[] Items { get; set; }
     }
 }

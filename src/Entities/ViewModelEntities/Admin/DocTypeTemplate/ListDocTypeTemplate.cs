@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities.Admin.DocTypeTemplate
 {
     public class ListDocTypeTemplate
     {
+        public DomainEntities.DocTypeTemplate[] Items { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities.Admin.RightTemplate
 {
     public class ListRightTemplate
     {
+        public RightTemplate[] Items { get; set; }
     }
 }
