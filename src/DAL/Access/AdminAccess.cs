@@ -1,22 +1,24 @@
 using DAL.Interfaces;
 using Entities.DomainEntities;
-using System;
 using System.Collections.Generic;
 
 namespace DAL
 {
     public class AdminAccess : DataAccessBase, IAdminAccess
     {
+        private readonly MasterAccess objMasterAccess;
+
         public AdminAccess(SQLDataAccessFactory factory)
             : base(factory)
         {
+            objMasterAccess = new MasterAccess(factory);
         }
 
-        public int test() => throw new NotImplementedException();
-        public int SaveDocumentType(DocumentType objDocumentType) => throw new NotImplementedException();
-        public DocumentType GetDocumentTypes(DocumentType objDocumentType) => throw new NotImplementedException();
-        public IList<DocumentType> GetDocumentTypeList(DocumentType objDocumentType) => throw new NotImplementedException();
-        public DocumentType GetDocumentTypeByID(int DocumentTypeID) => throw new NotImplementedException();
-        public int DeleteDocumentType(int DocumentTypeID) => throw new NotImplementedException();
+        public int test() => ScalarInt("SELECT COUNT(*) FROM DocumentType WHERE IsDeleted=0");
+        public int SaveDocumentType(DocumentType objDocumentType) => objMasterAccess.SaveDocumentType(objDocumentType);
+        public DocumentType GetDocumentTypes(DocumentType objDocumentType) => objMasterAccess.GetDocumentTypeList(objDocumentType);
+        public IList<DocumentType> GetDocumentTypeList(DocumentType objDocumentType) => objMasterAccess.GetDocumentTypeList(objDocumentType).DocumentTypes;
+        public DocumentType GetDocumentTypeByID(int DocumentTypeID) => objMasterAccess.GetDocumentTypeByID(DocumentTypeID);
+        public int DeleteDocumentType(int DocumentTypeID) => objMasterAccess.DeleteDocumentType(new DocumentType { DocumentTypeID = DocumentTypeID });
     }
 }

@@ -1,6 +1,5 @@
 using DAL.Interfaces.BusinessUnit;
 using Entities.ViewModelEntities.BusinessUnit;
-using System;
 
 namespace DAL
 {
@@ -11,9 +10,11 @@ namespace DAL
         {
         }
 
-        public LstBusinessUnitItems GetBusinessUnitList() => throw new NotImplementedException();
-        public LstBusinessUnitItems SearchBusinessUnit(string strSearch) => throw new NotImplementedException();
-        public LstBusinessUnitItems EditBusinessUnitList(int intBusinessID) => throw new NotImplementedException();
-        public int UpdateBusinessUnit(BusinessUnitItem BusinessUnitItem) => throw new NotImplementedException();
+        public LstBusinessUnitItems GetBusinessUnitList() => SearchBusinessUnit("");
+        public LstBusinessUnitItems SearchBusinessUnit(string strSearch) => Items("BusinessUnitName LIKE '%'||@p0||'%'", strSearch ?? "");
+        public LstBusinessUnitItems EditBusinessUnitList(int intBusinessID) => Items("BUID=@p0", intBusinessID);
+        public int UpdateBusinessUnit(BusinessUnitItem BusinessUnitItem) => Execute("UPDATE BusinessUnit SET BusinessUnitName=@p1, Description=@p2, IsActive=@p3 WHERE BUID=@p0", BusinessUnitItem.BUID, BusinessUnitItem.BusinessUnitName, BusinessUnitItem.Description, BusinessUnitItem.IsActive);
+
+        private LstBusinessUnitItems Items(string strWhere, object objArg) => new LstBusinessUnitItems { BusinessUnitItems = List<BusinessUnitItem>("SELECT * FROM BusinessUnit WHERE " + strWhere, objArg) };
     }
 }

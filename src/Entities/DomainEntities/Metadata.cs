@@ -1,6 +1,14 @@
+using System.Collections.Generic;
+
 namespace Entities.DomainEntities
 {
     public class Metadata
     {
+        public int MetadataID { get; set; }
+        public string MetadataName { get; set; }
+        public string ControlType { get; set; }
+        public bool IsMandatory { get; set; }
+        public bool IsActive { get; set; }
+        public IList<string> DropDownValues { get; set; }
     }
 }

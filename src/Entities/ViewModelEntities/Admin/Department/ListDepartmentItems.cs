@@ -1,6 +1,11 @@
+using System.Collections.Generic;
+using Entities.DomainEntities;
+
 namespace Entities.ViewModelEntities.Admin.Department
 {
     public class ListDepartmentItems
     {
+        public string SearchText { get; set; }
+        public IList<DepartmentDetails> DepartmentItems { get; set; }
     }
 }

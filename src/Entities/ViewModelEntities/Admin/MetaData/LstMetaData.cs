@@ -1,6 +1,11 @@
+using System.Collections.Generic;
+using Entities.DomainEntities;
+
 namespace Entities.ViewModelEntities.Admin.MetaData
 {
     public class LstMetaData
     {
+        public string SearchText { get; set; }
+        public IList<Metadata> MetadataItems { get; set; }
     }
 }
