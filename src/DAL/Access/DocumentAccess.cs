@@ -27,7 +27,7 @@ namespace DAL
         private int Save(string t, DocumentMetadataDomainEntity e, int id)
         {
             id = ScalarInt("INSERT INTO " + t + " (" + t + "ID, CreatedBy, " + Cols + "VALUES (NULLIF(@p0, 0)," + Vals + " ON CONFLICT DO UPDATE SET (UpdatedBy, " + Cols + "= (" + Vals + " RETURNING " + t + "ID", id, e.UserID, e.Title, e.Description, e.BUID, e.CountryID, e.DepartmentID, e.DocumentTypeID, e.FolderID, e.FileName, e.FileData, e.PublishDate, e.ExpiryDate);
-            Execute("DELETE FROM " + t + "Metadata WHERE " + t + "ID = @p0; INSERT INTO " + t + "Metadata SELECT @p0, value ->> 'MetadataID', value ->> 'Value' FROM json_each(@p1) WHERE type = 'object'", id, JsonSerializer.Serialize(e.MetadataValues));
+            Execute("DELETE FROM " + t + "Metadata WHERE " + t + "ID = @p0 AND @p1 <> 'null'; INSERT INTO " + t + "Metadata SELECT @p0, value ->> 'MetadataID', value ->> 'Value' FROM json_each(@p1) WHERE type = 'object'", id, JsonSerializer.Serialize(e.MetadataValues));
             return id;
         }
 
