@@ -1,9 +1,7 @@
 using DAL.Interfaces.FrontEndUser.Document;
 using Entities;
 using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin;
 using Entities.ViewModelEntities.FrontEndUser.Document;
-using Entities.ViewModelEntities.FrontEndUser.Search;
 using Entities.ViewModelEntities.FrontEndUser.Task;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +12,7 @@ namespace DAL
     public partial class DocumentAccess : DataAccessBase, IDocumentAccess
     {
         private const string Cols = "Title, Description, BUID, CountryID, DepartmentID, DocumentTypeID, FolderID, FileName, FileData, PublishDate, ExpiryDate) ";
-        private const string Vals = " @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)";
+        private const string Vals = "@p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)";
         private const string TaskDoc = "(SELECT DocumentID FROM Task WHERE TaskID = @p0)";
         private const string Star = "SELECT *, CreatedBy AS UserID FROM ";
         private const string DocSql = Star + "Document WHERE IsDeleted = 0 AND ";
@@ -26,7 +24,7 @@ namespace DAL
 
         private int Save(string t, DocumentMetadataDomainEntity e, int id)
         {
-            id = ScalarInt("INSERT INTO " + t + " (" + t + "ID, CreatedBy, " + Cols + "VALUES (NULLIF(@p0, 0)," + Vals + " ON CONFLICT DO UPDATE SET (UpdatedBy, " + Cols + "= (" + Vals + " RETURNING " + t + "ID", id, e.UserID, e.Title, e.Description, e.BUID, e.CountryID, e.DepartmentID, e.DocumentTypeID, e.FolderID, e.FileName, e.FileData, e.PublishDate, e.ExpiryDate);
+            id = ScalarInt("INSERT INTO " + t + " (" + t + "ID, CreatedBy, " + Cols + "VALUES (NULLIF(@p0, 0), " + Vals + " ON CONFLICT DO UPDATE SET (UpdatedBy, " + Cols + "= (" + Vals + " RETURNING " + t + "ID", id, e.UserID, e.Title, e.Description, e.BUID, e.CountryID, e.DepartmentID, e.DocumentTypeID, e.FolderID, e.FileName, e.FileData, e.PublishDate, e.ExpiryDate);
             Execute("DELETE FROM " + t + "Metadata WHERE " + t + "ID = @p0 AND @p1 <> 'null'; INSERT INTO " + t + "Metadata SELECT @p0, value ->> 'MetadataID', value ->> 'Value' FROM json_each(@p1) WHERE type = 'object'", id, JsonSerializer.Serialize(e.MetadataValues));
             return id;
         }
@@ -108,7 +106,7 @@ namespace DAL
 
         public DocumentMetadataDomainEntity SaveDocumentInfo(DocumentMetadataDomainEntity objDoc)
         {
-            Execute("UPDATE Document SET IsDeleted = 1 WHERE DocumentID = @p0 AND @p3; UPDATE Task SET Status = @p2 WHERE TaskID = @p1", objDoc.DocumentID, objDoc.TaskID, objDoc.Status, objDoc.IsDeleted);
+            Execute("UPDATE Document SET IsDeleted = 1 WHERE DocumentID = @p0 AND @p3; UPDATE Task SET Status = IFNULL(@p2, Status) WHERE TaskID = @p1", objDoc.DocumentID, objDoc.TaskID, objDoc.Status, objDoc.IsDeleted);
             return objDoc.IsDeleted || objDoc.TaskID > 0 ? objDoc : SaveDocument(objDoc);
         }
 
