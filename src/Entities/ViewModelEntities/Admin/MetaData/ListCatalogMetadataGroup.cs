@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Admin.MetaData
 {
     public class ListCatalogMetadataGroup
     {
+        public IList<CatalogMetadata> CatalogMetadataGroups { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities.Admin.OnLineImage
 {
     public class CommonSearchItemAdmin
     {
+        public string SearchText { get; set; }
     }
 }

@@ -1,6 +1,9 @@
+using System.Data;
+
 namespace Entities.ViewModelEntities.Admin.OnLineImage
 {
     public class OnLineImageVME
     {
+        public DataTable OnLineImageSizes { get; set; }
     }
 }

@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Admin.UserGroup
 {
     public class ApplicationUserGroup
     {
+        public int UserGroupID { get; set; }
+        public IList<RightsInUserGroup> Rights { get; set; }
     }
 }

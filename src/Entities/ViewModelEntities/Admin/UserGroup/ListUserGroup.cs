@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Admin.UserGroup
 {
     public class ListUserGroup
     {
+        public IList<DomainEntities.UserGroup> UserGroupItems { get; set; }
     }
 }
