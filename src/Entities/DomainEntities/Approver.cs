@@ -2,14 +2,12 @@ namespace Entities.DomainEntities
 {
     public class Approver
     {
-        public int ApproverID { get; set; }
         public int BUID { get; set; }
         public int CountryID { get; set; }
         public int DepartmentID { get; set; }
         public int DocumentTypeID { get; set; }
         public int UserID { get; set; }
         public int ApprovalLevel { get; set; }
-        public string UserName { get; set; }
         public string UserIDs { get; set; }
     }
 }
