@@ -43,9 +43,8 @@ namespace DAL
         public ApplicationUserGroup GetAllAppRights(ApplicationUserGroup objappUserGroup) => AppRights(objappUserGroup, true);
         public IList<RightsInUserGroup> GetRigthsInUserGroup(int UserGroupID) => Rights(UserGroupID, false);
 
-        private List<T> Tree<T>(string strWhere) where T : new() => List<T>("SELECT * FROM BusinessUnitCountry JOIN BusinessUnit USING(BUID) JOIN Country USING(CountryID) JOIN CountryDepartment USING(CountryID) JOIN Department d USING(DepartmentID) JOIN DepartmentDocumentType USING(DepartmentID) JOIN DocumentType t USING(DocumentTypeID) WHERE d.IsDeleted+t.IsDeleted=0" + strWhere + " ORDER BY BusinessUnitName,CountryName,DepartmentName,DocumentTypeName");
-        public IList<Hierarchy> GetHierarchies() => Tree<Hierarchy>(" AND (BUID,CountryID,DepartmentID,DocumentTypeID) IN (SELECT BUID,CountryID,DepartmentID,DocumentTypeID FROM Approver)");
-        public IList<NewHierarchy> GetNewHierarchy() => Tree<NewHierarchy>("");
+        public IList<NewHierarchy> GetNewHierarchy() => List<NewHierarchy>("SELECT * FROM BusinessUnitCountry JOIN BusinessUnit USING(BUID) JOIN Country USING(CountryID) JOIN CountryDepartment USING(CountryID) JOIN Department d USING(DepartmentID) JOIN DepartmentDocumentType USING(DepartmentID) JOIN DocumentType t USING(DocumentTypeID) WHERE d.IsDeleted+t.IsDeleted=0 ORDER BY BusinessUnitName,CountryName,DepartmentName,DocumentTypeName");
+        public IList<Hierarchy> GetHierarchies() => List<Hierarchy>("SELECT DISTINCT BUID,CountryID,DepartmentID,DocumentTypeID FROM Approver ORDER BY 1,2,3,4");
 
         public int SaveCatalogMetadata(Metadata objMetadata) => throw new NotImplementedException();
         public Metadata GetCatalogMetadata(int MetadataID) => throw new NotImplementedException();
@@ -71,6 +70,6 @@ namespace DAL
         public MetaDataAssociation GetMetadataAssociations(MetaDataAssociation obj) => Association("Sequence", obj.CatalogMetadataGroupID);
         public MetaDataAssociation GetGroupCatalogItems(int GroupID, int Sequence) => Association("Sequence=@p1", GroupID, Sequence);
         public MetaDataAssociation GetCatalogItems(MetaDataAssociation CatalogMetadataId) => Association("m.IsActive", CatalogMetadataId.CatalogMetadataGroupID);
-        public bool IsSequenceExists(string objMetadata) => ScalarInt("SELECT COUNT(*) FROM (SELECT group_concat(MetadataID,',' ORDER BY Sequence) s FROM CatalogGroupMetadata GROUP BY CatalogMetadataGroupID) WHERE s=REPLACE(@p0,' ','')", objMetadata) > 0;
+        public bool IsSequenceExists(string objMetadata) => Scalar("SELECT 1 FROM CatalogGroupMetadata GROUP BY CatalogMetadataGroupID HAVING group_concat(MetadataID,',' ORDER BY Sequence)=REPLACE(@p0,' ','')", objMetadata) != null;
     }
 }

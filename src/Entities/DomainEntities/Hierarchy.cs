@@ -3,12 +3,8 @@ namespace Entities.DomainEntities
     public class Hierarchy
     {
         public int BUID { get; set; }
-        public string BusinessUnitName { get; set; }
         public int CountryID { get; set; }
-        public string CountryName { get; set; }
         public int DepartmentID { get; set; }
-        public string DepartmentName { get; set; }
         public int DocumentTypeID { get; set; }
-        public string DocumentTypeName { get; set; }
     }
 }
