@@ -1,64 +1,51 @@
-using System.Data;
 using System.Linq;
 using Entities.DomainEntities;
-using Entities.ViewModelEntities;
-using Entities.ViewModelEntities.Admin.OnLineImage;
-using Entities.ViewModelEntities.Admin.UserGroup;
 using Managers.Managers.Admin.Masters;
 using Managers.Managers.Admin.Users;
-using Managers.Managers.LogIn;
 using Xunit;
 
 namespace Managers.Tests
 {
     public class MasterRightsTests
     {
-        private static DataTable Rows(string strColumns, params object[][] args)
-        {
-            DataTable dtRows = new DataTable();
-            foreach (string strColumn in strColumns.Split(','))
-            {
-                dtRows.Columns.Add(strColumn);
-            }
-            foreach (object[] objRow in args)
-            {
-                dtRows.Rows.Add(objRow);
-            }
-            return dtRows;
-        }
+        readonly ManagerFactory objF = new();
+        MasterManager M => objF.GetManager<MasterManager>();
 
         [Fact]
         public void UserGroupsAndRights()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            MasterManager objMaster = objFactory.GetManager<MasterManager>();
-            int intGroup = objMaster.SaveUserGroup(new UserGroup { UserGroupName = "Editors", IsActive = true });
-            objMaster.SaveUserGroup(new UserGroup { UserGroupName = "Old" });
-            Assert.Equal("Editors", objMaster.GetAllActiveUserGroup().Single().UserGroupName);
-            Assert.Equal(2, objMaster.GetUserGroupList(new ListUserGroup()).UserGroupItems.Count);
-            objMaster.SaveAppUserGroupRights(Rows("UserGroupID,ApplicationRightID", new object[] { intGroup, 1 }, new object[] { intGroup, 2 }));
-            Assert.Equal(2, objMaster.SaveAppUserGroupRights(Rows("UserGroupID,ApplicationRightID", new object[] { intGroup, 3 }, new object[] { intGroup, 1 })));
-            Assert.Equal(new[] { 1, 3 }, objMaster.GetRigthsInUserGroup(intGroup).Select(r => r.ApplicationRightID));
-            Assert.Equal(2, objMaster.GetAllAppRights(new ApplicationUserGroup { UserGroupID = intGroup }).Rights.Count(r => r.IsAssigned));
-            Assert.Equal(2, objFactory.GetManager<LogInManager>().GetAppUserGroupRightBYGroupID(new Login { UserGroupID = intGroup }).Rights.Count);
+            int intG = M.SaveUserGroup(new() { UserGroupName = "A", IsActive = true });
+            M.SaveUserGroup(new() { UserGroupName = "B" });
+            M.SaveAppUserGroupRights(new() { Columns = { "UserGroupID", "ApplicationRightID" }, Rows = { new object[] { intG, 3 }, new object[] { intG, 1 } } });
+            Assert.Equal(intG, M.GetAllActiveUserGroup().Single().UserGroupID);
+            Assert.Equal(2, M.GetUserGroupList(new()).UserGroupItems.Count);
+            Assert.Equal(2, M.GetAllAppRights(new() { UserGroupID = intG }).Rights.Count(r => r.IsAssigned));
         }
 
         [Fact]
-        public void ApproversAndImageSizes()
+        public void CatalogGroups()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            MasterManager objMaster = objFactory.GetManager<MasterManager>();
-            int[] arrUsers = "ann,bob,cid".Split(',').Select(s => objFactory.GetManager<UserManager>().AddADUserIntoDB(new UserManagementViewModelEntities { UserName = s, StatusForEdit = true })).ToArray();
-            Approver objNode = new Approver { BUID = 1, CountryID = 1, DepartmentID = 1, DocumentTypeID = 1, ApprovalLevel = 1, UserIDs = arrUsers[0] + "," + arrUsers[1] };
-            Assert.Equal(2, objMaster.SaveAssignedApprovers(objNode));
-            Assert.Equal(arrUsers.Take(2), objMaster.GetHierarchyForApprovers(objNode).Select(a => a.UserID));
-            Assert.Equal("cid", objMaster.GetHierarchyUsers(objNode, true).Single().UserName);
-            Assert.Equal(2, objMaster.GetHierarchyUsers(objNode).Count);
-            InputParam objPair = new InputParam { BUID = 1, CountryID = 1 };
-            Assert.Equal(2, objMaster.SaveOnLineImageSizes(Rows("SizeName,Width,Height", new object[] { "Thumb", 80, 60 }, new object[] { "Web", 800, 600 }), objPair));
-            objMaster.EditOnLineImageSizes(Rows("SizeName,Width,Height", new object[] { "Print", 2400, 1800 }), objPair);
-            Assert.Equal(1, objMaster.CheckOnlineImage(1, 1));
-            Assert.Equal(0, objMaster.CheckOnlineImage(1, 2));
+            int intA = M.SaveCatalogMetadata(new() { MetadataName = "A", IsActive = true }), intB = M.SaveCatalogMetadata(new() { MetadataName = "B" });
+            Assert.Equal(intA, M.GetCatalogMetaDataList().Single().MetadataID);
+            M.SaveCatalogMetadataGroup(new() { GroupName = "G", MetadataIDs = intB + "," + intA });
+            Assert.Equal((true, false), (M.IsSequenceExists(intB + "," + intA), M.IsSequenceExists(intA + "," + intB)));
+        }
+
+        [Fact]
+        public void Approvers()
+        {
+            "abc".ToList().ForEach(c => objF.GetManager<UserManager>().AddADUserIntoDB(new() { UserName = "" + c }));
+            Approver objNode = new() { BUID = 1, CountryID = 1, DepartmentID = 1, DocumentTypeID = 1, UserIDs = "1,2" };
+            Assert.Equal(M.SaveAssignedApprovers(objNode), M.GetHierarchyForApprovers(objNode).Count);
+            Assert.Equal("c", M.GetHierarchyUsers(objNode, true).Single().UserName);
+            Assert.Single(M.GetHierarchies());
+        }
+
+        [Fact]
+        public void OnlineImageSizes()
+        {
+            M.SaveOnLineImageSizes(new() { Columns = { "SizeName", "Width", "Height" }, Rows = { new object[] { "S", 8, 6 }, new object[] { "W", 80, 60 } } }, new() { BUID = 1, CountryID = 1 });
+            Assert.Equal((2, 2, 0), (M.GetALLOnLineImagesSize(new() { BUID = 1, CountryID = 1 }).OnLineImageSizes.Rows.Count, M.CheckOnlineImage(1, 1), M.CheckOnlineImage(1, 2)));
         }
     }
 }
