@@ -2,5 +2,7 @@ namespace Entities.DomainEntities
 {
     public class DocumentType
     {
+        public int DocumentTypeID { get; set; }
+        public string DocumentTypeName { get; set; }
     }
 }

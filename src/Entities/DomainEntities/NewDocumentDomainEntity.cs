@@ -1,6 +1,28 @@
+using System.Collections.Generic;
+using Entities.ViewModelEntities;
+using Entities.ViewModelEntities.Admin.Country;
+using Entities.ViewModelEntities.Admin.Language;
+using Entities.ViewModelEntities.Admin.MetaData;
+using Entities.ViewModelEntities.Admin.Supplier;
+
 namespace Entities.DomainEntities
 {
     public class NewDocumentDomainEntity
     {
+        public int BUID { get; set; }
+        public int CountryID { get; set; }
+        public int DepartmentID { get; set; }
+        public int DocumentTypeID { get; set; }
+        public int UserID { get; set; }
+        public int DropDownValueID { get; set; }
+        public List<CountryDetails> Countries { get; set; }
+        public List<DepartmentDetails> Departments { get; set; }
+        public List<DocumentType> DocumentTypes { get; set; }
+        public List<UserRights> Rights { get; set; }
+        public List<Supplier> Suppliers { get; set; }
+        public List<LanguageDetail> Languages { get; set; }
+        public List<AssetDomainEntity> Materials { get; set; }
+        public List<Metadata> MetadataList { get; set; }
+        public List<DropDownMaster> DropDownValues { get; set; }
     }
 }

@@ -2,5 +2,7 @@ namespace Entities.ViewModelEntities.Admin.Country
 {
     public class CountryDetails
     {
+        public int CountryID { get; set; }
+        public string CountryName { get; set; }
     }
 }

@@ -2,5 +2,7 @@ namespace Entities.ViewModelEntities.Admin.Language
 {
     public class LanguageDetail
     {
+        public int LanguageID { get; set; }
+        public string LanguageName { get; set; }
     }
 }
