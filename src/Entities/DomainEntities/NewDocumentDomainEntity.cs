@@ -24,5 +24,6 @@ namespace Entities.DomainEntities
         public List<AssetDomainEntity> Materials { get; set; }
         public List<Metadata> MetadataList { get; set; }
         public List<DropDownMaster> DropDownValues { get; set; }
+        public int DraftID { get; set; }
     }
 }
