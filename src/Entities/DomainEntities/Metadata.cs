@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Entities.DomainEntities
 {
     public class Metadata
@@ -6,5 +8,8 @@ namespace Entities.DomainEntities
         public string MetadataName { get; set; }
         public string ControlType { get; set; }
         public int ParentMetadataID { get; set; }
+        public bool IsMandatory { get; set; }
+        public bool IsActive { get; set; }
+        public IList<string> DropDownValues { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace Entities.ViewModelEntities.Admin.Country
     {
         public int CountryID { get; set; }
         public string CountryName { get; set; }
+        public string CountryCode { get; set; }
+        public bool IsActive { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace Entities.ViewModelEntities.Admin.Language
     {
         public int LanguageID { get; set; }
         public string LanguageName { get; set; }
+        public string LanguageCode { get; set; }
+        public bool IsActive { get; set; }
     }
 }

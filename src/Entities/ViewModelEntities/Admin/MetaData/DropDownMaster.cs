@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Admin.MetaData
 {
     public class DropDownMaster
@@ -6,5 +8,6 @@ namespace Entities.ViewModelEntities.Admin.MetaData
         public int MetadataID { get; set; }
         public string Value { get; set; }
         public int ParentDropDownValueID { get; set; }
+        public IList<DropDownMaster> DropDownValues { get; set; }
     }
 }
