@@ -5,6 +5,7 @@ namespace Entities.DomainEntities
     public class Metadata
     {
         public int MetadataID { get; set; }
+        public int Sequence { get; set; }
         public string MetadataName { get; set; }
         public string ControlType { get; set; }
         public int ParentMetadataID { get; set; }
