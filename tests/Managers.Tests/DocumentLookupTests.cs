@@ -25,7 +25,7 @@ namespace Managers.Tests
             M.SaveDepartment(new DepartmentDetails { DepartmentName = "S", CountryIDs = "2" });
             var objDoc = new NewDocumentDomainEntity { BUID = 1, DocumentTypeID = 1, DropDownValueID = 1 };
             Assert.Equal((2, 1), (D.GetDataByBusinessUnitID(objDoc).Countries.Count, D.GetAllDataByBusinessUnitID(objDoc).Departments.Count));
-            Assert.Equal(("0", "1"), (Assert.Single(D.GetDropdownMetaDataList(objDoc).DropDownValues).Value, D.GetNextMetaDataDropdown(objDoc).DropDownValues[0].Value));
+            Assert.Equal((2, "1"), (D.GetDropdownMetaDataList(objDoc).MetadataList.Count, Assert.Single(D.GetNextMetaDataDropdown(objDoc).DropDownValues).Value));
             Assert.Equal(("R/W", 1, 0), (D.GetFolderPath(1, 2), D.ValidateFileExtension(".PDF"), D.ValidateFileExtension("exe")));
             Assert.Equal((2, 0), (D.DeleteHierarchyFolder(new Hierarchy { HierarchyID = 1 }), D.GetWorkSpaceHierarchy(new Hierarchy()).Hierarchies.Count));
         }

@@ -3,7 +3,6 @@ namespace Entities.DomainEntities
     public class AssetDomainEntity
     {
         public int AssetID { get; set; }
-        public int DocumentID { get; set; }
         public string AssetName { get; set; }
     }
 }

@@ -8,10 +8,6 @@ namespace Entities.DomainEntities
         public int ParentHierarchyID { get; set; }
         public string HierarchyName { get; set; }
         public int BUID { get; set; }
-        public int CountryID { get; set; }
-        public int DepartmentID { get; set; }
-        public int DocumentTypeID { get; set; }
-        public int UserID { get; set; }
         public List<Hierarchy> Hierarchies { get; set; }
     }
 }

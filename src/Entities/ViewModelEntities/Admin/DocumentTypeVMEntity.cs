@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.MetaData;
 
 namespace Entities.ViewModelEntities.Admin
 {
@@ -8,6 +6,5 @@ namespace Entities.ViewModelEntities.Admin
     {
         public int MetadataID { get; set; }
         public Metadata Metadata { get; set; }
-        public List<DropDownMaster> DropDownValues { get; set; }
     }
 }

@@ -7,7 +7,6 @@ namespace Entities.ViewModelEntities.Admin.MetaData
         public int DropDownValueID { get; set; }
         public int MetadataID { get; set; }
         public string Value { get; set; }
-        public int ParentDropDownValueID { get; set; }
         public IList<DropDownMaster> DropDownValues { get; set; }
     }
 }
