@@ -2,5 +2,7 @@ namespace Entities.DomainEntities
 {
     public class AssetDomainEntity
     {
+        public int AssetID { get; set; }
+        public string AssetName { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Entities.DomainEntities
 {
     public class Hierarchy
@@ -6,5 +8,10 @@ namespace Entities.DomainEntities
         public int CountryID { get; set; }
         public int DepartmentID { get; set; }
         public int DocumentTypeID { get; set; }
+        public int HierarchyID { get; set; }
+        public int ParentHierarchyID { get; set; }
+        public string HierarchyName { get; set; }
+        public int BUID { get; set; }
+        public List<Hierarchy> Hierarchies { get; set; }
     }
 }

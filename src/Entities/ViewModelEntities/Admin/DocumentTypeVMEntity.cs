@@ -1,6 +1,10 @@
+using Entities.DomainEntities;
+
 namespace Entities.ViewModelEntities.Admin
 {
     public class DocumentTypeVMEntity
     {
+        public int MetadataID { get; set; }
+        public Metadata Metadata { get; set; }
     }
 }
