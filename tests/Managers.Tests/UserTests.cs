@@ -1,5 +1,8 @@
 using System.Data;
+using Entities.DomainEntities;
 using Entities.ViewModelEntities;
+using Entities.ViewModelEntities.Admin.Country;
+using Managers.Managers.Admin.Masters;
 using Managers.Managers.Admin.Users;
 using Managers.Managers.FrontEndUser;
 using Managers.Managers.FrontEndUser.MyProfile;
@@ -78,6 +81,28 @@ namespace Managers.Tests
             objRights.Rows.RemoveAt(0);
             Assert.Equal(1, objUsers.SaveUserRights(objRights));
             Assert.Equal(2, Assert.Single(objUsers.GetUserRigths(intAnn)).BUID);
+        }
+
+        [Fact]
+        public void LogInCarriesGroupRightsAndHierarchy()
+        {
+            ManagerFactory objFactory = new ManagerFactory();
+            MasterManager objMasters = objFactory.GetManager<MasterManager>();
+            int intGroup = objMasters.SaveUserGroup(new UserGroup { UserGroupName = "Editors", UserGroupType = 2, IsActive = true });
+            objMasters.SaveAppUserGroupRights(new DataTable { Columns = { "UserGroupID", "ApplicationRightID" }, Rows = { new object[] { intGroup, 1 } } });
+            UserManager objUsers = objFactory.GetManager<UserManager>();
+            int intAnn = objUsers.AddADUserIntoDB(new UserManagementViewModelEntities { UserName = "ann", UserGroupID = intGroup, StatusForEdit = true });
+            Assert.Equal(("Editors", 2), (objUsers.UserGetById(intAnn).UserGroupName, objUsers.UserGetById(intAnn).UserGroupType));
+            Assert.Equal(intGroup, Assert.Single(objUsers.GetUserGroupbyUserType(2)).UserGroupID);
+            LogInManager objLogIn = objFactory.GetManager<LogInManager>();
+            Assert.Equal(new[] { "Dashboard" }, objLogIn.GetAppUserGroupRightBYGroupID(objLogIn.IsAuthenticated("ann")).Rights);
+            Assert.Null(objLogIn.IsAuthenticated("nobody"));
+            int intType = objMasters.SaveDocumentType(new DocumentType { DocumentTypeName = "Flyer", Folders = new[] { new Folder { FolderName = "Web" } } });
+            int intCountry = objMasters.SaveCountry(new CountryDetails { CountryName = "India" });
+            int intDept = objMasters.SaveDepartment(new DepartmentDetails { DepartmentName = "Sales", CountryIDs = "" + intCountry, DocumentTypeIDs = "" + intType });
+            objMasters.SaveBusinessUnit(new BusinessUnit { BusinessUnitName = "Retail", CountryIDs = "" + intCountry, IsActive = true });
+            Assert.Equal("Flyer", Assert.Single(objUsers.GetCustomHirarchy()).DocumentTypeName);
+            Assert.Equal("Web", Assert.Single(objUsers.GetFolderStructure(intDept)).FolderName);
         }
     }
 }
