@@ -8,6 +8,7 @@ namespace Entities.DomainEntities
         public int Sequence { get; set; }
         public string MetadataName { get; set; }
         public string ControlType { get; set; }
+        public int ParentMetadataID { get; set; }
         public bool IsMandatory { get; set; }
         public bool IsActive { get; set; }
         public IList<string> DropDownValues { get; set; }
