@@ -21,5 +21,7 @@ namespace Entities.DomainEntities
         public List<AssetDomainEntity> AssetList { get; set; }
         public List<AssetDomainEntity> ImageList { get; set; }
         public List<DocumentMetaData> MetaDataList { get; set; }
+        public string AssetNumber { get; set; }
+        public string AssetName { get; set; }
     }
 }
