@@ -28,8 +28,8 @@ namespace DAL
         public int SaveAssetImages(DocumentMetadataDomainEntity objDocInfoDomainEntity) => objDocInfoDomainEntity.ImageList.Sum(i => Execute("INSERT INTO AssetImage (AssetID, ImageName, ImagePath, ImageData) VALUES (@p0, @p1, @p2, @p3)", i.AssetID > 0 ? i.AssetID : objDocInfoDomainEntity.AssetID, i.ImageName, i.ImagePath, i.ImageData));
         public AssetDomainEntity GetAllAssets(AssetDomainEntity objAsset) => Assets(false, null);
         public DocumentDetails GetImageDetails(DocumentDetails TaskDetailEntity) => With(TaskDetailEntity, o => o.ImageList = List<AssetDomainEntity>(ImageSql + "a.DocumentID = @p0", o.DocumentID));
-        public AssetDomainEntity AssetSearchCriteria(AssetDomainEntity objAsset) => With(objAsset, o => o.MetaDataList = List<DocumentMetaData>("SELECT DISTINCT m.MetadataID, m.MetadataName FROM Metadata m JOIN DocumentTypeMetadata USING (MetadataID) WHERE m.IsActive = 1"));
-        public AssetDomainEntity AssetSearchInfo(DocumentMetadataDomainEntity objDocInfoDomainEntity) => Assets(false, objDocInfoDomainEntity.MetaDataList);
+        public AssetDomainEntity AssetSearchCriteria(AssetDomainEntity objAsset) => With(objAsset, o => o.MetaDataList = List<DocumentMetaData>("SELECT DISTINCT m.MetadataID, m.MetadataName FROM Metadata m JOIN DocumentTypeMetadata USING (MetadataID)"));
+        public AssetDomainEntity AssetSearchInfo(DocumentMetadataDomainEntity objDocInfoDomainEntity) => Assets(false, objDocInfoDomainEntity.MetadataValues);
 
         public DocumentMetadataDomainEntity SaveAssetImagesNew(DocumentMetadataDomainEntity objDocInfoDomainEntity)
         {
@@ -50,9 +50,9 @@ namespace DAL
         public List<AssetDomainEntity> GetCartImagesByIds(string Ids, int downLoadType, int UserID) => List<AssetDomainEntity>("SELECT c.CartID, i.*, s.SizeName, s.Width, s.Height FROM Cart c JOIN AssetImage i ON i.AssetID = c.AssetID AND i.ImageID = IFNULL(c.ImageID, i.ImageID) LEFT JOIN OnlineImageSize s ON s.OnlineImageSizeID = @p2 WHERE c.UserID = @p0 AND (@p1 IS NULL OR " + string.Format(InList, "@p1", "i.ImageID") + ")", UserID, Ids, downLoadType);
         public AssetDomainEntity GetInfoByURL(AssetDomainEntity objAsset) => With(objAsset, o => o.ImageList = List<AssetDomainEntity>(ImageSql + string.Format(InList, "(SELECT ImageIDs FROM PublicUrl WHERE PublicUrlID = @p0)", "ImageID"), o.PublicUrlID));
         public int CreatePublicUrl(string PublicUrlImages) => Insert("INSERT INTO PublicUrl (ImageIDs) VALUES (REPLACE(@p0, ' ', ''))", PublicUrlImages);
-        public DocumentMetadataDomainEntity LoadAssetMetaData(DocumentMetadataDomainEntity objDocumentMetadataDomainEntity) => With(objDocumentMetadataDomainEntity, o => o.MetaDataList = List<DocumentMetaData>("SELECT v.MetadataID, m.MetadataName, v.Value FROM Asset a JOIN DocumentMetadata v USING (DocumentID) JOIN Metadata m USING (MetadataID) WHERE a.AssetID = @p0", o.AssetID));
+        public DocumentMetadataDomainEntity LoadAssetMetaData(DocumentMetadataDomainEntity objDocumentMetadataDomainEntity) => With(objDocumentMetadataDomainEntity, o => o.MetadataValues = List<DocumentMetaData>("SELECT v.MetadataID, m.MetadataName, v.Value FROM Asset a JOIN DocumentMetadata v USING (DocumentID) JOIN Metadata m USING (MetadataID) WHERE a.AssetID = @p0", o.AssetID));
         public AssetDomainEntity ArchivedGetAllAssets(AssetDomainEntity objAsset) => Assets(true, null);
-        public AssetDomainEntity ArchivedAssetSearchInfo(DocumentMetadataDomainEntity objDocInfoDomainEntity) => Assets(true, objDocInfoDomainEntity.MetaDataList);
+        public AssetDomainEntity ArchivedAssetSearchInfo(DocumentMetadataDomainEntity objDocInfoDomainEntity) => Assets(true, objDocInfoDomainEntity.MetadataValues);
 
         public AssetDomainEntity UpdateIsArchived(AssetDomainEntity objAsset)
         {

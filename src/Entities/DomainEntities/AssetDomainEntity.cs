@@ -10,7 +10,6 @@ namespace Entities.DomainEntities
         public int ImageID { get; set; }
         public int CartID { get; set; }
         public int PublicUrlID { get; set; }
-        public string AssetName { get; set; }
         public bool IsArchived { get; set; }
         public string ImageName { get; set; }
         public string ImagePath { get; set; }

@@ -8,7 +8,6 @@ namespace Entities.DomainEntities
         public int DocumentID { get; set; }
         public int AssetID { get; set; }
         public List<AssetDomainEntity> ImageList { get; set; }
-        public List<DocumentMetaData> MetaDataList { get; set; }
         public int DraftID { get; set; }
         public int TaskID { get; set; }
         public int UserID { get; set; }

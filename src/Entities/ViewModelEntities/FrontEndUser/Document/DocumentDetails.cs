@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Entities.DomainEntities;
 using System;
 using System.Collections.Generic;
