@@ -2,5 +2,8 @@ namespace Entities.DomainEntities
 {
     public class Folder
     {
+        public int FolderID { get; set; }
+        public string FolderName { get; set; }
+        public int? ParentFolderID { get; set; }
     }
 }

@@ -2,5 +2,9 @@ namespace Entities.ViewModelEntities.Favourite
 {
     public class CommonSearchItem
     {
+        public int UserID { get; set; }
+        public int FolderID { get; set; }
+        public int ID { get; set; }
+        public string SearchText { get; set; }
     }
 }

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Favourite
 {
     public class FavouriteItems
     {
+        public List<DomainEntities.Favourite> Items { get; set; }
     }
 }
