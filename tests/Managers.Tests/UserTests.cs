@@ -5,6 +5,7 @@ using Entities.ViewModelEntities.Admin.Country;
 using Managers.Managers.Admin.Masters;
 using Managers.Managers.Admin.Users;
 using Managers.Managers.FrontEndUser;
+using Managers.Managers.FrontEndUser.Document;
 using Managers.Managers.FrontEndUser.MyProfile;
 using Managers.Managers.LogIn;
 using Xunit;
@@ -103,6 +104,17 @@ namespace Managers.Tests
             objMasters.SaveBusinessUnit(new BusinessUnit { BusinessUnitName = "Retail", CountryIDs = "" + intCountry, IsActive = true });
             Assert.Equal("Flyer", Assert.Single(objUsers.GetCustomHirarchy()).DocumentTypeName);
             Assert.Equal("Web", Assert.Single(objUsers.GetFolderStructure(intDept)).FolderName);
+        }
+
+        [Fact]
+        public void DraftUsersAreTheAssignedOnes()
+        {
+            ManagerFactory objFactory = new ManagerFactory();
+            int intAnn = AddUser(objFactory.GetManager<UserManager>(), "ann");
+            DocumentManager objDocs = objFactory.GetManager<DocumentManager>();
+            int intDraft = objDocs.SaveDocumentInfoAsDraft(new DocumentMetadataDomainEntity { Title = "D", UserID = intAnn }).DraftID;
+            objDocs.AssignDraftUser(new AssignedDraftUserDomainEntity { DraftID = intDraft, UserID = intAnn });
+            Assert.Equal("ann", Assert.Single(objFactory.GetManager<FrontEndUserManager>().GetDraftUserDetails(new NewDocumentDomainEntity { DraftID = intDraft }).Users).UserName);
         }
     }
 }
