@@ -5,5 +5,9 @@ namespace Entities.DomainEntities
         public int FolderID { get; set; }
         public string FolderName { get; set; }
         public int? ParentFolderID { get; set; }
+        public int DocumentTypeID { get; set; }
+        public string FolderName { get; set; }
+        public int ParentFolderID { get; set; }
+        public int UniqueFolderID { get; set; }
     }
 }
