@@ -3,8 +3,11 @@ using System.Linq;
 using Entities.DomainEntities;
 using Entities.ViewModelEntities.Favourite;
 using Entities.ViewModelEntities.Support;
+using Managers.Managers.Admin.Users;
+using Managers.Managers.FrontEndUser.Document;
 using Managers.Managers.FrontEndUser.Favourites;
 using Managers.Managers.Support;
+using Managers.Managers.Test_Search;
 using Xunit;
 
 namespace Managers.Tests
@@ -42,6 +45,25 @@ namespace Managers.Tests
             objSupport.ReplySupportItem(intTicket, 2, "Try again");
             Assert.Equal("Try again", Assert.Single(objSupport.GetSupportDetail(intTicket, 1).Replies).ReplyText);
             Assert.Equal(intTicket, Assert.Single(objSupport.GetSupportItemList(new SupportSearchItem(), 1)).SupportID);
+        }
+
+        [Fact]
+        public void SearchIndexFollowsRights()
+        {
+            ManagerFactory objF = new ManagerFactory();
+            var objSeed = Seed.Submit(objF);
+            DocumentMetadataDomainEntity objDoc = objSeed.Doc;
+            int intOther = objF.GetManager<DocumentManager>().SaveDocumentInfoInTask(new DocumentMetadataDomainEntity { UserID = objDoc.UserID, Title = "Other", BUID = 99 }).DocumentID;
+            objF.GetManager<UserManager>().SaveUserRights(new DataTable { Columns = { "UserID", "BUID" }, Rows = { new object[] { objSeed.Approver1, objDoc.BUID } } });
+            Test_SearchManager objSearch = objF.GetManager<Test_SearchManager>();
+            Assert.Equal("North", objSearch.GETSEARCHDATA(objDoc.DocumentID).Rows[0]["Value"]);
+            objSearch.GETSEARCHDATA(intOther);
+            Assert.Equal(2, objSearch.GetAllDocIDs().Rows.Count);
+            Assert.Equal("Region", objSearch.GetDistinctMetaData().Rows[0]["MetadataName"]);
+            Assert.Equal("Retail", objSearch.GetBusinessUnitsList(objSeed.Approver1).Rows[0]["BusinessUnitName"]);
+            Assert.Equal((long)objDoc.DocumentID, ((DataRow)Assert.Single(objSearch.GETDOCUMENTONRIGHTS(objSeed.Approver1, "Retail", "", "", "Flyer").Rows))["DocumentID"]);
+            Assert.True(objSearch.DELETEDOCUMENTINDEX(objDoc.DocumentID));
+            Assert.Empty(objSearch.GETDOCUMENTONRIGHTS(objSeed.Approver1, "", "", "", "").Rows);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace DAL
         public FavouriteDocuments GetSubFoldersAndDocuments(CommonSearchItem objSearchItem) => new FavouriteDocuments { Folders = List<Favourite>(Folders + "AND ParentFavFolderID = @p1 ORDER BY FolderName", objSearchItem.UserID, objSearchItem.FolderID), Documents = List<Favourite>(Items + "AND f.FavFolderID = @p1 ORDER BY Title", objSearchItem.UserID, objSearchItem.FolderID) };
         public FavouriteDocuments GetDraftDocumentList(CommonSearchItem objSearchItem) => new FavouriteDocuments { Documents = List<Favourite>(Items + "AND f.DraftID IS NOT NULL AND IFNULL(r.Title, '') LIKE '%' || IFNULL(@p1, '') || '%' ORDER BY Title", objSearchItem.UserID, objSearchItem.SearchText) };
         public ResultSet DeleteDraftStatus(CommonSearchItem objSearchItem) => Done(Execute("DELETE FROM FavDocument WHERE UserID = @p0 AND DraftID = @p1", objSearchItem.UserID, objSearchItem.ID));
-        public ResultSet CreateNewFavFolder(Folder objFolder, int UserId) => NameTaken(objFolder, UserId) ?? Done(1, Insert("INSERT INTO FavFolder (UserID, ParentFavFolderID, FolderName) VALUES (@p0, @p1, @p2)", UserId, objFolder.ParentFolderID ?? 0, objFolder.FolderName));
+        public ResultSet CreateNewFavFolder(Folder objFolder, int UserId) => NameTaken(objFolder, UserId) ?? Done(1, Insert("INSERT INTO FavFolder (UserID, ParentFavFolderID, FolderName) VALUES (@p0, @p1, @p2)", UserId, objFolder.ParentFolderID, objFolder.FolderName));
         public ResultSet RenameFavFolder(Folder objFolder, int UserId) => NameTaken(objFolder, UserId) ?? Done(Execute("UPDATE FavFolder SET FolderName = @p2 WHERE UserID = @p0 AND FavFolderID = @p1", UserId, objFolder.FolderID, objFolder.FolderName));
         public ResultSet DeleteFavFolder(Folder objFolder, int UserId) => DeleteFavFolderDocument("", objFolder.FolderID.ToString(), UserId);
 
@@ -56,7 +56,7 @@ namespace DAL
 
         private int AddFavourites(string strColumn, string strIds, int intFolder, int intUser) => Execute("INSERT INTO FavDocument (UserID, FavFolderID, " + strColumn + ") SELECT @p0, @p1, value FROM json_each('[' || @p2 || ']') WHERE value NOT IN (SELECT " + strColumn + " FROM FavDocument WHERE UserID = @p0 AND FavFolderID = @p1 AND " + strColumn + " IS NOT NULL)", intUser, intFolder, strIds);
 
-        private ResultSet NameTaken(Folder objFolder, int intUser) => ScalarInt("SELECT COUNT(*) FROM FavFolder WHERE UserID = @p0 AND ParentFavFolderID = IFNULL((SELECT ParentFavFolderID FROM FavFolder WHERE FavFolderID = @p3), @p1) AND FolderName = @p2 COLLATE NOCASE AND FavFolderID <> @p3", intUser, objFolder.ParentFolderID ?? 0, objFolder.FolderName, objFolder.FolderID) > 0 ? new ResultSet { Message = "Folder name already exists" } : null;
+        private ResultSet NameTaken(Folder objFolder, int intUser) => ScalarInt("SELECT COUNT(*) FROM FavFolder WHERE UserID = @p0 AND ParentFavFolderID = IFNULL((SELECT ParentFavFolderID FROM FavFolder WHERE FavFolderID = @p3), @p1) AND FolderName = @p2 COLLATE NOCASE AND FavFolderID <> @p3", intUser, objFolder.ParentFolderID, objFolder.FolderName, objFolder.FolderID) > 0 ? new ResultSet { Message = "Folder name already exists" } : null;
 
         private static ResultSet Done(int intRows, int intID = 0) => new ResultSet { IsSuccess = intRows > 0, ID = intID, Message = intRows + " item(s) done" };
     }
