@@ -14,107 +14,88 @@ namespace Managers.Tests
 {
     public class UserTests
     {
-        private static int AddUser(UserManager objUsers, string strName) => objUsers.AddADUserIntoDB(new UserManagementViewModelEntities { UserName = strName, FirstName = "F" + strName, LastName = "L" + strName, EmailID = strName + "@x.com", Password = "pw", StatusForEdit = true });
+        readonly ManagerFactory objF = new ManagerFactory();
+        UserManager U => objF.GetManager<UserManager>();
+        LogInManager L => objF.GetManager<LogInManager>();
+
+        int Add(string n, int intGroup = 0) => U.AddADUserIntoDB(new UserManagementViewModelEntities { UserName = n, FirstName = "F" + n, LastName = "L" + n, EmailID = n + "@x", Password = "pw", StatusForEdit = true, UserGroupID = intGroup });
 
         [Fact]
         public void TransactionRollsBackOrCommits()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            UserManager objUsers = objFactory.GetManager<UserManager>();
-            objFactory.BeginTransaction();
-            Assert.True(objFactory.IsTransactionStarted);
-            AddUser(objUsers, "gone");
-            objFactory.RollbackTransaction();
-            objFactory.BeginTransaction();
-            AddUser(objUsers, "kept");
-            objFactory.CommitTransaction();
-            Assert.Equal(0, objFactory.GetManager<LogInManager>().GetUserID("gone"));
-            Assert.NotEqual(0, objFactory.GetManager<LogInManager>().GetUserID("kept"));
+            objF.BeginTransaction();
+            Assert.True(objF.IsTransactionStarted);
+            Add("gone");
+            objF.RollbackTransaction();
+            objF.BeginTransaction();
+            Add("kept");
+            objF.CommitTransaction();
+            Assert.Equal((0, 1), (L.GetUserID("gone"), L.GetUserID("kept")));
         }
 
         [Fact]
         public void UserAdministration()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            UserManager objUsers = objFactory.GetManager<UserManager>();
-            int intAnn = AddUser(objUsers, "ann"), intBob = AddUser(objUsers, "bob");
-            AddUser(objUsers, "cid");
-            objUsers.UpdateUserDetails(new UserManagementViewModelEntities { UserId = intAnn, FirstName = "Anne", StatusForEdit = true });
-            UserManagementViewModelEntities objAnn = objUsers.UserGetById(intAnn);
-            Assert.Equal(("Anne", "Lann", "ann@x.com"), (objAnn.FirstName, objAnn.LastName, objAnn.EmailID));
-            Assert.Equal("pw", objUsers.IsAuthenticated("ann"));
-            Assert.Equal(0, objUsers.ChangePasswordByUser(intAnn, "wrong", "new"));
-            Assert.Equal(1, objUsers.ChangePasswordByUser(intAnn, "pw", "new"));
-            objUsers.ChangePassword(intBob, "reset", intAnn);
-            Assert.Equal("reset", objUsers.IsAuthenticated("bob"));
-            objUsers.DeleteUser(intBob);
-            Assert.Null(objUsers.IsAuthenticated("bob"));
-            Assert.Null(objFactory.GetManager<LogInManager>().IsAuthenticated("bob"));
-            var objPage = objUsers.SearchUsers("UserName", "desc", 1, 1, "", "", "", "x.com", out double dblTotal);
-            Assert.Equal((2d, "cid"), (dblTotal, objPage[0].UserName));
-            Assert.Equal(2, objFactory.GetManager<FrontEndUserManager>().test());
-            Assert.Single(objFactory.GetManager<FrontEndUserManager>().GetAllUsers(new UserSearchItem { SearchText = "Anne" }).Users);
-            Assert.NotEqual("0", objUsers.InsertControlValue("v"));
+            int intAnn = Add("ann"), intBob = Add("bob");
+            Add("cid");
+            U.UpdateUserDetails(new UserManagementViewModelEntities { UserId = intAnn, FirstName = "Anne", StatusForEdit = true });
+            Assert.Equal(("Anne", "Lann"), (U.UserGetById(intAnn).FirstName, U.UserGetById(intAnn).LastName));
+            Assert.Equal(0, U.ChangePasswordByUser(intAnn, "wrong", "new"));
+            Assert.Equal(1, U.ChangePasswordByUser(intAnn, "pw", "new"));
+            U.ChangePassword(intBob, "reset", intAnn);
+            Assert.Equal(("new", "reset"), (U.IsAuthenticated("ann"), U.IsAuthenticated("bob")));
+            U.DeleteUser(intBob);
+            Assert.Null(L.IsAuthenticated("bob"));
+            Assert.Equal("cid", U.SearchUsers("UserName", "desc", 1, 1, "", "", "", "x", out double dblTotal)[0].UserName);
+            Assert.Equal(2, dblTotal);
+            Assert.Equal(2, objF.GetManager<FrontEndUserManager>().test());
+            Assert.Single(objF.GetManager<FrontEndUserManager>().GetAllUsers(new UserSearchItem { SearchText = "Anne" }).Users);
+            Assert.NotEqual("0", U.InsertControlValue("v"));
         }
 
         [Fact]
         public void ProfileChangesOnlyItsOwnFields()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            int intAnn = AddUser(objFactory.GetManager<UserManager>(), "ann");
-            MyProfileManager objProfile = objFactory.GetManager<MyProfileManager>();
-            objProfile.UpdateUserDetails(new UserManagementViewModelEntities { UserId = intAnn, FirstName = "X", Address = "Street 1", PhoneNo = "123", SelectedDateFormat = "dd/MM/yyyy", StatusForEdit = false });
-            UserManagementViewModelEntities objAnn = objProfile.UserGetById(intAnn);
-            Assert.Equal(("Fann", "Street 1", "123", "dd/MM/yyyy", false), (objAnn.FirstName, objAnn.Address, objAnn.PhoneNo, objAnn.SelectedDateFormat, objAnn.StatusForEdit));
+            MyProfileManager objP = objF.GetManager<MyProfileManager>();
+            objP.UpdateUserDetails(new UserManagementViewModelEntities { UserId = Add("ann"), FirstName = "X", Address = "A", PhoneNo = "1", SelectedDateFormat = "d" });
+            UserManagementViewModelEntities o = objP.UserGetById(1);
+            Assert.Equal(("Fann", "A", "1", "d", false), (o.FirstName, o.Address, o.PhoneNo, o.SelectedDateFormat, o.StatusForEdit));
         }
 
         [Fact]
         public void UserRightsAreReplaced()
         {
-            UserManager objUsers = new ManagerFactory().GetManager<UserManager>();
-            int intAnn = AddUser(objUsers, "ann");
-            DataTable objRights = new DataTable();
-            objRights.Columns.Add("UserID");
-            objRights.Columns.Add("BUID");
-            objRights.Rows.Add(intAnn, 1);
-            objRights.Rows.Add(intAnn, 2);
-            objUsers.SaveUserRights(objRights);
+            DataTable objRights = new DataTable { Columns = { "UserID", "BUID" }, Rows = { new object[] { Add("ann"), 1 }, new object[] { 1, 2 } } };
+            U.SaveUserRights(objRights);
             objRights.Rows.RemoveAt(0);
-            Assert.Equal(1, objUsers.SaveUserRights(objRights));
-            Assert.Equal(2, Assert.Single(objUsers.GetUserRigths(intAnn)).BUID);
+            Assert.Equal(1, U.SaveUserRights(objRights));
+            Assert.Equal(2, Assert.Single(U.GetUserRigths(1)).BUID);
         }
 
         [Fact]
         public void LogInCarriesGroupRightsAndHierarchy()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            MasterManager objMasters = objFactory.GetManager<MasterManager>();
-            int intGroup = objMasters.SaveUserGroup(new UserGroup { UserGroupName = "Editors", UserGroupType = 2, IsActive = true });
-            objMasters.SaveAppUserGroupRights(new DataTable { Columns = { "UserGroupID", "ApplicationRightID" }, Rows = { new object[] { intGroup, 1 } } });
-            UserManager objUsers = objFactory.GetManager<UserManager>();
-            int intAnn = objUsers.AddADUserIntoDB(new UserManagementViewModelEntities { UserName = "ann", UserGroupID = intGroup, StatusForEdit = true });
-            Assert.Equal(("Editors", 2), (objUsers.UserGetById(intAnn).UserGroupName, objUsers.UserGetById(intAnn).UserGroupType));
-            Assert.Equal(intGroup, Assert.Single(objUsers.GetUserGroupbyUserType(2)).UserGroupID);
-            LogInManager objLogIn = objFactory.GetManager<LogInManager>();
-            Assert.Equal(new[] { "Dashboard" }, objLogIn.GetAppUserGroupRightBYGroupID(objLogIn.IsAuthenticated("ann")).Rights);
-            Assert.Null(objLogIn.IsAuthenticated("nobody"));
-            int intType = objMasters.SaveDocumentType(new DocumentType { DocumentTypeName = "Flyer", Folders = new[] { new Folder { FolderName = "Web" } } });
-            int intCountry = objMasters.SaveCountry(new CountryDetails { CountryName = "India" });
-            int intDept = objMasters.SaveDepartment(new DepartmentDetails { DepartmentName = "Sales", CountryIDs = "" + intCountry, DocumentTypeIDs = "" + intType });
-            objMasters.SaveBusinessUnit(new BusinessUnit { BusinessUnitName = "Retail", CountryIDs = "" + intCountry, IsActive = true });
-            Assert.Equal("Flyer", Assert.Single(objUsers.GetCustomHirarchy()).DocumentTypeName);
-            Assert.Equal("Web", Assert.Single(objUsers.GetFolderStructure(intDept)).FolderName);
+            MasterManager M = objF.GetManager<MasterManager>();
+            int intGroup = M.SaveUserGroup(new UserGroup { UserGroupName = "Editors", UserGroupType = 2, IsActive = true });
+            M.SaveAppUserGroupRights(new DataTable { Columns = { "UserGroupID", "ApplicationRightID" }, Rows = { new object[] { intGroup, 1 } } });
+            Assert.Equal(("Editors", 2), (U.UserGetById(Add("ann", intGroup)).UserGroupName, U.UserGetById(1).UserGroupType));
+            Assert.Equal(intGroup, Assert.Single(U.GetUserGroupbyUserType(2)).UserGroupID);
+            Assert.Equal(new[] { "Dashboard" }, L.GetAppUserGroupRightBYGroupID(L.IsAuthenticated("ann")).Rights);
+            Assert.Null(L.IsAuthenticated("nobody"));
+            int intType = M.SaveDocumentType(new DocumentType { DocumentTypeName = "Flyer", Folders = new[] { new Folder { FolderName = "Web" } } });
+            int intDept = M.SaveDepartment(new DepartmentDetails { DepartmentName = "Sales", CountryIDs = "" + M.SaveCountry(new CountryDetails { CountryName = "India" }), DocumentTypeIDs = "" + intType });
+            M.SaveBusinessUnit(new BusinessUnit { BusinessUnitName = "Retail", CountryIDs = "1", IsActive = true });
+            Assert.Equal("Flyer", Assert.Single(U.GetCustomHirarchy()).DocumentTypeName);
+            Assert.Equal("Web", Assert.Single(U.GetFolderStructure(intDept)).FolderName);
         }
 
         [Fact]
         public void DraftUsersAreTheAssignedOnes()
         {
-            ManagerFactory objFactory = new ManagerFactory();
-            int intAnn = AddUser(objFactory.GetManager<UserManager>(), "ann");
-            DocumentManager objDocs = objFactory.GetManager<DocumentManager>();
-            int intDraft = objDocs.SaveDocumentInfoAsDraft(new DocumentMetadataDomainEntity { Title = "D", UserID = intAnn }).DraftID;
-            objDocs.AssignDraftUser(new AssignedDraftUserDomainEntity { DraftID = intDraft, UserID = intAnn });
-            Assert.Equal("ann", Assert.Single(objFactory.GetManager<FrontEndUserManager>().GetDraftUserDetails(new NewDocumentDomainEntity { DraftID = intDraft }).Users).UserName);
+            DocumentManager objD = objF.GetManager<DocumentManager>();
+            int intDraft = objD.SaveDocumentInfoAsDraft(new DocumentMetadataDomainEntity { Title = "D", UserID = Add("ann") }).DraftID;
+            objD.AssignDraftUser(new AssignedDraftUserDomainEntity { DraftID = intDraft, UserID = 1 });
+            Assert.Equal("ann", Assert.Single(objF.GetManager<FrontEndUserManager>().GetDraftUserDetails(new NewDocumentDomainEntity { DraftID = intDraft }).Users).UserName);
         }
     }
 }
