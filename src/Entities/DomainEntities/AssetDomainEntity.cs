@@ -4,6 +4,8 @@ namespace Entities.DomainEntities
 {
     public class AssetDomainEntity
     {
+        public int CampaignID { get; set; }
+        public bool InCampaign { get; set; }
         public int AssetID { get; set; }
         public int DocumentID { get; set; }
         public int UserID { get; set; }

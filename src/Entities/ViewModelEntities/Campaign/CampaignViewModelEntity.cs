@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Campaign
 {
     public class CampaignViewModelEntity
     {
+        public List<CampaignBase> Campaigns { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace Entities.ViewModelEntities.Exchange
 {
     public class ExchangeSearchItem
     {
+        public string SearchText { get; set; }
     }
 }

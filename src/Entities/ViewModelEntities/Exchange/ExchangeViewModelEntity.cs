@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.Exchange
 {
     public class ExchangeViewModelEntity
     {
+        public List<Exchange> Items { get; set; }
     }
 }
