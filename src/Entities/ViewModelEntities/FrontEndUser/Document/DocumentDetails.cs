@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Entities.DomainEntities;
+using System;
+using System.Collections.Generic;
 
 namespace Entities.ViewModelEntities.FrontEndUser.Document
 {
@@ -7,5 +9,18 @@ namespace Entities.ViewModelEntities.FrontEndUser.Document
     {
         public int DocumentID { get; set; }
         public List<AssetDomainEntity> ImageList { get; set; }
+        public int DraftID { get; set; }
+        public int TaskID { get; set; }
+        public int UserID { get; set; }
+        public string Title { get; set; }
+        public string FileName { get; set; }
+        public byte[] FileData { get; set; }
+        public string Status { get; set; }
+        public int Version { get; set; }
+        public int ApprovalLevel { get; set; }
+        public string Action { get; set; }
+        public DateTime CreatedDate { get; set; }
+        public List<DocumentDetails> Items { get; set; }
+        public List<CommentDetails> Comments { get; set; }
     }
 }
