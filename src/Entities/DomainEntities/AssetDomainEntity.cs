@@ -23,9 +23,6 @@ namespace Entities.DomainEntities
         public List<AssetDomainEntity> AssetList { get; set; }
         public List<AssetDomainEntity> ImageList { get; set; }
         public List<DocumentMetaData> MetaDataList { get; set; }
-        public int AssetID { get; set; }
-        public int DocumentID { get; set; }
         public string AssetNumber { get; set; }
-        public string AssetName { get; set; }
     }
 }

@@ -31,7 +31,6 @@ namespace Entities.DomainEntities
         public int TaskID { get; set; }
         public string AssetNumber { get; set; }
         public string SearchText { get; set; }
-        public DocumentMetadataDomainEntity DocumentInfo { get; set; }
         public List<User> Approvers { get; set; }
         public List<DocumentMetadataDomainEntity> Documents { get; set; }
     }

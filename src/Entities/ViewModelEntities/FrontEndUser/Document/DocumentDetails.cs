@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entities.DomainEntities;
 using System;
-using System.Collections.Generic;
 
 namespace Entities.ViewModelEntities.FrontEndUser.Document
 {
