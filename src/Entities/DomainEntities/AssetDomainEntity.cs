@@ -4,6 +4,8 @@ namespace Entities.DomainEntities
 {
     public class AssetDomainEntity
     {
+        public int CampaignID { get; set; }
+        public bool InCampaign { get; set; }
         public int AssetID { get; set; }
         public int DocumentID { get; set; }
         public int UserID { get; set; }
@@ -21,6 +23,5 @@ namespace Entities.DomainEntities
         public List<AssetDomainEntity> ImageList { get; set; }
         public List<DocumentMetaData> MetaDataList { get; set; }
         public string AssetNumber { get; set; }
-        public string AssetName { get; set; }
     }
 }

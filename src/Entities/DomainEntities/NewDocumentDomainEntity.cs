@@ -9,6 +9,8 @@ namespace Entities.DomainEntities
 {
     public class NewDocumentDomainEntity
     {
+        public int CampaignID { get; set; }
+        public DocumentMetadataDomainEntity DocumentInfo { get; set; }
         public int BUID { get; set; }
         public int CountryID { get; set; }
         public int DepartmentID { get; set; }
@@ -29,7 +31,6 @@ namespace Entities.DomainEntities
         public int TaskID { get; set; }
         public string AssetNumber { get; set; }
         public string SearchText { get; set; }
-        public DocumentMetadataDomainEntity DocumentInfo { get; set; }
         public List<User> Approvers { get; set; }
         public List<DocumentMetadataDomainEntity> Documents { get; set; }
     }

@@ -1,6 +1,5 @@
 using Entities.DomainEntities;
 using System;
-using System.Collections.Generic;
 
 namespace Entities.ViewModelEntities.FrontEndUser.Document
 {
