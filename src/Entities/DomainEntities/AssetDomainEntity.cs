@@ -23,5 +23,6 @@ namespace Entities.DomainEntities
         public List<AssetDomainEntity> ImageList { get; set; }
         public List<DocumentMetaData> MetaDataList { get; set; }
         public string AssetNumber { get; set; }
+        public string AssetName { get; set; }
     }
 }
