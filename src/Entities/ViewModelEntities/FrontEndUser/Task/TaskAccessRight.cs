@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.FrontEndUser.Task
 {
     public class TaskAccessRight
     {
+        public int TaskID { get; set; }
+        public List<AccessRight> AccessRights { get; set; }
     }
 }
