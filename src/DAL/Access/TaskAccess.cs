@@ -1,6 +1,7 @@
 using DAL.Interfaces.FrontEndUser.Task;
 using Entities.ViewModelEntities.FrontEndUser.Task;
 using System.Collections.Generic;
+using System.Text.Json;
 
 namespace DAL
 {
@@ -66,16 +67,7 @@ namespace DAL
 
         public TaskDetail GetImageDetails(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>("SELECT ImageID, ImageName FROM AssetImage JOIN Asset USING (AssetID) WHERE DocumentID = " + DocOf, objTask.TaskID));
 
-        public int UpdateTaskAccessRights(TaskAccessRight objTask)
-        {
-            int intRows = 0;
-            Execute("DELETE FROM AccessRight WHERE TaskID = @p0", objTask.TaskID);
-            foreach (AccessRight objRight in objTask.AccessRights)
-            {
-                intRows += Execute("INSERT INTO AccessRight (TaskID, DocumentID, UserGroupID, CanView, CanEdit) SELECT TaskID, DocumentID, @p1, @p2, @p3 FROM Task WHERE TaskID = @p0", objTask.TaskID, objRight.UserGroupID, objRight.CanView, objRight.CanEdit);
-            }
-            return intRows;
-        }
+        public int UpdateTaskAccessRights(TaskAccessRight objTask) => Execute("DELETE FROM AccessRight WHERE TaskID = @p0; INSERT INTO AccessRight (TaskID, DocumentID, UserGroupID, CanView, CanEdit) SELECT TaskID, DocumentID, value ->> 'UserGroupID', value ->> 'CanView', value ->> 'CanEdit' FROM Task, json_each(@p1) WHERE TaskID = @p0", objTask.TaskID, JsonSerializer.Serialize(objTask.AccessRights));
 
         public List<AccessRight> GetAccessRight(int taskId, int documentId = 0, int draftId = 0) => List<AccessRight>("SELECT * FROM AccessRight WHERE TaskID = @p0 OR DocumentID = @p1 OR DraftID = @p2", taskId, documentId, draftId);
 
