@@ -5,6 +5,7 @@ namespace Entities.DomainEntities
     public class DocumentType
     {
         public int DocumentTypeID { get; set; }
+        public int DocTypeTemplateID { get; set; }
         public string DocumentTypeName { get; set; }
         public string Description { get; set; }
         public bool IsActive { get; set; }
