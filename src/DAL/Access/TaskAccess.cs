@@ -65,7 +65,7 @@ namespace DAL
 
         public int SetApproverMailStatus(EmailApprover objApprover) => Execute("UPDATE Task SET MailSent = 1 WHERE TaskID = @p0", objApprover.TaskID);
 
-        public TaskDetail GetImageDetails(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>("SELECT ImageID, ImageName FROM AssetImage JOIN Asset USING (AssetID) WHERE DocumentID = " + DocOf, objTask.TaskID));
+        public TaskDetail GetImageDetails(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>("SELECT AssetID, AssetName, ImageID, ImageName FROM Asset LEFT JOIN AssetImage USING (AssetID) WHERE DocumentID = " + DocOf, objTask.TaskID));
 
         public int UpdateTaskAccessRights(TaskAccessRight objTask) => Execute("DELETE FROM AccessRight WHERE TaskID = @p0; INSERT INTO AccessRight (TaskID, DocumentID, UserGroupID, CanView, CanEdit) SELECT TaskID, DocumentID, value ->> 'UserGroupID', value ->> 'CanView', value ->> 'CanEdit' FROM Task, json_each(@p1) WHERE TaskID = @p0", objTask.TaskID, JsonSerializer.Serialize(objTask.AccessRights));
 

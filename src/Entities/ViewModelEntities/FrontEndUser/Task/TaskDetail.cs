@@ -17,6 +17,8 @@ namespace Entities.ViewModelEntities.FrontEndUser.Task
         public string Title { get; set; }
         public int Version { get; set; }
         public string CommentText { get; set; }
+        public int AssetID { get; set; }
+        public string AssetName { get; set; }
         public int ImageID { get; set; }
         public string ImageName { get; set; }
         public List<TaskDetail> Items { get; set; }
