@@ -23,16 +23,16 @@ namespace Managers.Tests
             int intUser = Seed.Submit(objF).Doc.UserID;
             DocumentMetadataDomainEntity objC = D.SaveCampaignInfo(new DocumentMetadataDomainEntity { CampaignName = "Spring", UserID = intUser, IsDraft = true, AssetIDs = "1,2", MetadataValues = new List<DocumentMetaData> { new DocumentMetaData { MetadataID = 1, Value = "North" } } });
             Assert.Equal(2, D.GetAllCampainAssetList(new AssetDomainEntity { CampaignID = objC.CampaignID }).AssetList.Count);
-            CampaignManager objM = objF.GetManager<CampaignManager>();
+            CampaignManager C = objF.GetManager<CampaignManager>();
             CampaignSearchItem objS = new CampaignSearchItem { UserID = intUser, StatusID = 2 };
-            Assert.Equal("Spring", Assert.Single(objM.GetCampaignDraftList(objS).Campaigns).CampaignName);
+            Assert.Equal("Spring", Assert.Single(C.GetCampaignDraftList(objS).Campaigns).CampaignName);
             objC.IsDraft = false;
             objC.StatusID = 2;
             objC.AssetIDs = "2";
             objC.CampaignName = "Summer";
             D.SaveCampaignInfoOnEdit(objC);
-            Assert.Empty(objM.GetCampaignDraftList(objS).Campaigns);
-            Assert.Equal("Summer", Assert.Single(objM.GetCampaignListByStatusID(objS).Campaigns).CampaignName);
+            Assert.Empty(C.GetCampaignDraftList(objS).Campaigns);
+            Assert.Equal("Summer", Assert.Single(C.GetCampaignListByStatusID(objS).Campaigns).CampaignName);
             DocumentMetadataDomainEntity objEdit = D.GetCampaignBasicDetailsForEdit(new NewDocumentDomainEntity { CampaignID = objC.CampaignID }).DocumentInfo;
             Assert.Equal(("Summer", "North"), (objEdit.CampaignName, objEdit.MetadataValues[0].Value));
             Assert.Equal(new[] { true, false }, D.GetAllEditCampainAssetList(new AssetDomainEntity { CampaignID = objC.CampaignID }).AssetList.Select(a => a.InCampaign));
@@ -43,12 +43,12 @@ namespace Managers.Tests
         {
             Seed.Submit(objF);
             Assert.Equal(2, D.AddExhangeUsers("1", "a@x.com, b@x.com", 1));
-            ExchangeManager objX = objF.GetManager<ExchangeManager>();
-            objX.InsertExchangeComments(new ExchangeCommentDetail { AssetID = 1, EmailID = "a@x.com", CommentText = "Nice" });
-            Assert.Equal("Nice", Assert.Single(objX.GetAssetExchangeCommentList("1")).CommentText);
-            Assert.Single(objX.GetExchangeItemList(new ExchangeSearchItem { SearchText = "b@x" }, 1).Items);
-            Assert.Equal(2, objX.UpdateSentEmailExchange(string.Join(",", objX.GetExchangeEmailNotification().Select(e => e.ExchangeID))));
-            Assert.Empty(objX.GetExchangeEmailNotification());
+            ExchangeManager X = objF.GetManager<ExchangeManager>();
+            X.InsertExchangeComments(new ExchangeCommentDetail { AssetID = 1, EmailID = "a@x.com", CommentText = "Nice" });
+            Assert.Equal("Nice", Assert.Single(X.GetAssetExchangeCommentList("1")).CommentText);
+            Assert.Single(X.GetExchangeItemList(new ExchangeSearchItem { SearchText = "b@x" }, 1).Items);
+            Assert.Equal(2, X.UpdateSentEmailExchange(string.Join(",", X.GetExchangeEmailNotification().Select(e => e.ExchangeID))));
+            Assert.Empty(X.GetExchangeEmailNotification());
         }
 
         [Fact]

@@ -14,43 +14,44 @@ namespace Managers.Tests
 {
     public class FavouriteSupportTests
     {
+        readonly ManagerFactory objF = new ManagerFactory();
+
         [Fact]
         public void FavouriteFoldersHoldMoveAndDropDocuments()
         {
-            FavouriteManager objFavourites = new ManagerFactory().GetManager<FavouriteManager>();
-            int intWork = objFavourites.CreateNewFavFolder(new Folder { FolderName = "Work" }, 1).ID;
-            int intHome = objFavourites.CreateNewFavFolder(new Folder { FolderName = "Home" }, 1).ID;
-            int intSub = objFavourites.CreateNewFavFolder(new Folder { FolderName = "Sub", ParentFolderID = intWork }, 1).ID;
-            Assert.False(objFavourites.CreateNewFavFolder(new Folder { FolderName = "work" }, 1).IsSuccess);
-            Assert.False(objFavourites.RenameFavFolder(new Folder { FolderID = intHome, FolderName = "Work" }, 1).IsSuccess);
-            Assert.True(objFavourites.CreateNewFavFolder(new Folder { FolderName = "Work" }, 2).IsSuccess);
-            objFavourites.InsertFavFolderDocument("7,8", "", intSub, 1, "3");
-            objFavourites.InsertFolderDocumentToFavourite("7", "", intSub, 1);
-            FavouriteDocuments objSub = objFavourites.GetSubFoldersAndDocuments(new CommonSearchItem { UserID = 1, FolderID = intSub });
+            FavouriteManager F = objF.GetManager<FavouriteManager>();
+            int intWork = F.CreateNewFavFolder(new Folder { FolderName = "Work" }, 1).ID;
+            int intHome = F.CreateNewFavFolder(new Folder { FolderName = "Home" }, 1).ID;
+            int intSub = F.CreateNewFavFolder(new Folder { FolderName = "Sub", ParentFolderID = intWork }, 1).ID;
+            Assert.False(F.CreateNewFavFolder(new Folder { FolderName = "work" }, 1).IsSuccess);
+            Assert.False(F.RenameFavFolder(new Folder { FolderID = intHome, FolderName = "Work" }, 1).IsSuccess);
+            Assert.True(F.CreateNewFavFolder(new Folder { FolderName = "Work" }, 2).IsSuccess);
+            F.InsertFavFolderDocument("7,8", "", intSub, 1, "3");
+            F.InsertFolderDocumentToFavourite("7", "", intSub, 1);
+            FavouriteDocuments objSub = F.GetSubFoldersAndDocuments(new CommonSearchItem { UserID = 1, FolderID = intSub });
             Assert.Equal(3, objSub.Documents.Count);
-            Assert.Single(objFavourites.GetDraftDocumentList(new CommonSearchItem { UserID = 1 }).Documents);
-            objFavourites.MoveFavFolderDocument(objSub.Documents[0].FavDocumentID.ToString(), intSub.ToString(), intHome, 1);
-            Assert.Equal(new[] { "Sub" }, objFavourites.GetSubFoldersAndDocuments(new CommonSearchItem { UserID = 1, FolderID = intHome }).Folders.Select(f => f.FolderName));
-            objFavourites.DeleteFavFolder(new Folder { FolderID = intHome }, 1);
-            Assert.Empty(objFavourites.GetFavouriteItems("1").Items);
-            Assert.Equal(1, objFavourites.GetAllFavFolder(1).Tables[0].Rows.Count);
+            Assert.Single(F.GetDraftDocumentList(new CommonSearchItem { UserID = 1 }).Documents);
+            F.MoveFavFolderDocument(objSub.Documents[0].FavDocumentID.ToString(), intSub.ToString(), intHome, 1);
+            Assert.Equal(new[] { "Sub" }, F.GetSubFoldersAndDocuments(new CommonSearchItem { UserID = 1, FolderID = intHome }).Folders.Select(f => f.FolderName));
+            F.DeleteFavFolder(new Folder { FolderID = intHome }, 1);
+            Assert.Empty(F.GetFavouriteItems("1").Items);
+            Assert.Equal(1, F.GetAllFavFolder(1).Tables[0].Rows.Count);
         }
 
         [Fact]
         public void TicketIsRepliedAndListedForItsUserOnly()
         {
-            SupportManager objSupport = new ManagerFactory().GetManager<SupportManager>();
-            int intTicket = objSupport.AddSupportItem(new Entities.DomainEntities.Support { Subject = "Upload fails", Description = "pdf" }, 1).ID;
-            objSupport.AddSupportItem(new Entities.DomainEntities.Support { Subject = "Other" }, 2);
-            objSupport.ReplySupportItem(intTicket, 2, "Try again");
-            Assert.Equal("Try again", Assert.Single(objSupport.GetSupportDetail(intTicket, 1).Replies).ReplyText);
-            Assert.Equal(intTicket, Assert.Single(objSupport.GetSupportItemList(new SupportSearchItem(), 1)).SupportID);
+            SupportManager S = objF.GetManager<SupportManager>();
+            int intTicket = S.AddSupportItem(new Entities.DomainEntities.Support { Subject = "Upload fails", Description = "pdf" }, 1).ID;
+            S.AddSupportItem(new Entities.DomainEntities.Support { Subject = "Other" }, 2);
+            S.ReplySupportItem(intTicket, 2, "Try again");
+            Assert.Equal("Try again", Assert.Single(S.GetSupportDetail(intTicket, 1).Replies).ReplyText);
+            Assert.Equal(intTicket, Assert.Single(S.GetSupportItemList(new SupportSearchItem(), 1)).SupportID);
         }
 
         [Fact]
         public void SearchIndexFollowsRights()
         {
-            ManagerFactory objF = new ManagerFactory();
             var objSeed = Seed.Submit(objF);
             DocumentMetadataDomainEntity objDoc = objSeed.Doc;
             int intOther = objF.GetManager<DocumentManager>().SaveDocumentInfoInTask(new DocumentMetadataDomainEntity { UserID = objDoc.UserID, Title = "Other", BUID = 99 }).DocumentID;
