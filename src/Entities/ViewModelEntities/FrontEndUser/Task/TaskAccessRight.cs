@@ -1,6 +1,11 @@
+using System.Collections.Generic;
+
 namespace Entities.ViewModelEntities.FrontEndUser.Task
 {
     public class TaskAccessRight
     {
+        public int TaskID { get; set; }
+        public int DraftID { get; set; }
+        public List<AccessRight> AccessRights { get; set; }
     }
 }

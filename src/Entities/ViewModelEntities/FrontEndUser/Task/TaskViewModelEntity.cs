@@ -12,6 +12,13 @@ namespace Entities.ViewModelEntities.FrontEndUser.Task
         public class TaskItems
         {
             public List<TaskViewModelEntity> TaskList { get; set; }
+        public int UserID { get; set; }
+        public string Status { get; set; }
+
+        public class TaskItems
+        {
+            public int UserID { get; set; }
+            public List<TaskDetail> TaskList { get; set; }
         }
     }
 }
