@@ -31,7 +31,7 @@ namespace DAL
         }
 
         public TaskViewModelEntity.TaskItems GetTaskItems(string userID) => GetSortedTaskItems(userID, null, null);
-        public TaskViewModelEntity.TaskItems GetSortedTaskItems(string userID, string SortBy, string SortOrder) => new TaskViewModelEntity.TaskItems { TaskList = List<TaskViewModelEntity>("SELECT t.*, Title FROM Task t JOIN Document USING (DocumentID) WHERE UserID = @p0 AND t.Status = 'Pending' ORDER BY " + NotificationAccess.Order(SortBy, SortOrder, "TaskID,Title,ApprovalLevel"), userID) };
+        public TaskViewModelEntity.TaskItems GetSortedTaskItems(string userID, string SortBy, string SortOrder) => new TaskViewModelEntity.TaskItems { TaskList = List<TaskDetail>("SELECT t.*, Title FROM Task t JOIN Document USING (DocumentID) WHERE UserID = @p0 AND t.Status = 'Pending' ORDER BY " + NotificationAccess.Order(SortBy, SortOrder, "TaskID,Title,ApprovalLevel"), userID) };
         public NotificationViewModelEntity.NotificationItems GetDashboardNotificationItems(string userID, int counter, int selectedPage) => new NotificationAccess(objFactory).Page(userID, null, null, counter, selectedPage);
         public NotificationViewModelEntity.NotificationItems GetSortedNotificationItems(string userID, string SortBy, string SortOrder, int selectedPage) => new NotificationAccess(objFactory).Page(userID, SortBy, SortOrder, 10, selectedPage);
         public void OnTheFly() => Execute("INSERT INTO Alert (UserID, DocumentID, Message) SELECT CreatedBy, DocumentID, 'Document expired' FROM Document WHERE IsDeleted = 0 AND date(ExpiryDate) <= date('now') AND DocumentID NOT IN (SELECT DocumentID FROM Alert WHERE TaskID IS NULL)");

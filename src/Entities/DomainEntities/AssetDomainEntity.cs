@@ -5,7 +5,6 @@ namespace Entities.DomainEntities
 {
     public class AssetDomainEntity
     {
-        public int DocumentID { get; set; }
         public string Title { get; set; }
         public DateTime? PublishDate { get; set; }
         public int CampaignID { get; set; }
