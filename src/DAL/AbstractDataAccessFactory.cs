@@ -1,24 +1,3 @@
-using DAL.Interfaces;
-using DAL.Interfaces.Admin.Masters;
-using DAL.Interfaces.Admin.Templates;
-using DAL.Interfaces.BusinessUnit;
-using DAL.Interfaces.Campaign;
-using DAL.Interfaces.Exchange;
-using DAL.Interfaces.FrontEndUser;
-using DAL.Interfaces.FrontEndUser.Alert;
-using DAL.Interfaces.FrontEndUser.Dashboard;
-using DAL.Interfaces.FrontEndUser.Document;
-using DAL.Interfaces.FrontEndUser.Favourites;
-using DAL.Interfaces.FrontEndUser.MyProfile;
-using DAL.Interfaces.FrontEndUser.Notification;
-using DAL.Interfaces.FrontEndUser.Search;
-using DAL.Interfaces.FrontEndUser.Task;
-using DAL.Interfaces.FrontEndUser.Workflow;
-using DAL.Interfaces.LogIn;
-using DAL.Interfaces.Support;
-using DAL.Interfaces.Test_Search;
-using DAL.Interfaces.UserManagement;
-
 namespace DAL
 {
     public abstract class AbstractDataAccessFactory

@@ -1,11 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Globalization;
-using System.Linq;
-using System.Reflection;
-using Microsoft.Data.Sqlite;
-
 namespace DAL
 {
     /// <summary>

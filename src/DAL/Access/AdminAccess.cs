@@ -1,7 +1,3 @@
-using DAL.Interfaces;
-using Entities.DomainEntities;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public class AdminAccess : DataAccessBase, IAdminAccess

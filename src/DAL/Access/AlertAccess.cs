@@ -1,6 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Alert;
-using Entities.ViewModelEntities.FrontEndUser.Alert;
-
 namespace DAL
 {
     public class AlertAccess : DataAccessBase, IAlertAccess

@@ -1,6 +1,3 @@
-using DAL.Interfaces.BusinessUnit;
-using Entities.ViewModelEntities.BusinessUnit;
-
 namespace DAL
 {
     public class BusinessUnitAccess : DataAccessBase, IBusinessUnitAccess

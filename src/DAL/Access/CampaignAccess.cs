@@ -1,7 +1,3 @@
-using DAL.Interfaces.Campaign;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Campaign;
-
 namespace DAL
 {
     public class CampaignAccess : DataAccessBase, ICampaign

@@ -1,12 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Dashboard;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.FrontEndUser.Alert;
-using Entities.ViewModelEntities.FrontEndUser.Notification;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-using Entities.ViewModelEntities.FrontEndUser.UserComment;
-using System;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public class DashboardAccess : DataAccessBase, IDashboardAccess

@@ -1,11 +1,3 @@
-using Entities;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.FrontEndUser.Document;
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Text.Json;
-
 namespace DAL
 {
     public partial class DocumentAccess

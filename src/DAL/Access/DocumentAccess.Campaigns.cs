@@ -1,13 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Document;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin;
-using Entities.ViewModelEntities.FrontEndUser.Document;
-using Entities.ViewModelEntities.FrontEndUser.Search;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-using System.Collections.Generic;
-using Entities;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public partial class DocumentAccess

@@ -1,13 +1,3 @@
-using Entities.DomainEntities;
-using Entities.ViewModelEntities;
-using Entities.ViewModelEntities.Admin;
-using Entities.ViewModelEntities.Admin.Country;
-using Entities.ViewModelEntities.Admin.Language;
-using Entities.ViewModelEntities.Admin.MetaData;
-using Entities.ViewModelEntities.Admin.Supplier;
-using Entities.ViewModelEntities.FrontEndUser.Document;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public partial class DocumentAccess

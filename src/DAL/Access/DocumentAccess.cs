@@ -1,12 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Document;
-using Entities;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.FrontEndUser.Document;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-using System.Collections.Generic;
-using System.Linq;
-using System.Text.Json;
-
 namespace DAL
 {
     public partial class DocumentAccess : DataAccessBase, IDocumentAccess

@@ -1,7 +1,3 @@
-using DAL.Interfaces.Exchange;
-using Entities.ViewModelEntities.Exchange;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public class ExchangeAccess : DataAccessBase, IExchange

@@ -1,9 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Favourites;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Favourite;
-using System;
-using System.Data;
-
 namespace DAL
 {
     public class FavouritesAccess : DataAccessBase, IFavouritesAccess

@@ -1,8 +1,3 @@
-using DAL.Interfaces.LogIn;
-using Entities.DomainEntities;
-using System.Data;
-using System.Linq;
-
 namespace DAL
 {
     public class LogInAccess : DataAccessBase, ILogInAccess

@@ -1,12 +1,3 @@
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.MetaData;
-using Entities.ViewModelEntities.Admin.OnLineImage;
-using Entities.ViewModelEntities.Admin.UserGroup;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Text.Json;
-
 namespace DAL
 {
     public partial class MasterAccess

@@ -1,6 +1,3 @@
-using Entities.DomainEntities;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public partial class MasterAccess

@@ -1,19 +1,3 @@
-using DAL.Interfaces.Admin.Masters;
-using Entities;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.Country;
-using Entities.ViewModelEntities.Admin.Department;
-using Entities.ViewModelEntities.Admin.Language;
-using Entities.ViewModelEntities.Admin.MetaData;
-using Entities.ViewModelEntities.Admin.Supplier;
-using Entities.ViewModelEntities.BusinessUnit;
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Reflection;
-using System.Text.Json;
-
 namespace DAL
 {
     public partial class MasterAccess : DataAccessBase, IMasterAccess

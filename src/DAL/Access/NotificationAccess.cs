@@ -1,8 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Notification;
-using Entities.ViewModelEntities.Favourite;
-using Entities.ViewModelEntities.FrontEndUser.Notification;
-using System;
-
 namespace DAL
 {
     public class NotificationAccess : DataAccessBase, INotificationAccess

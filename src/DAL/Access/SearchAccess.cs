@@ -1,5 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Search;
-
 namespace DAL
 {
     public class SearchAccess : DataAccessBase, ISearchAccess

@@ -1,8 +1,3 @@
-using DAL.Interfaces.Support;
-using Entities.ViewModelEntities.Favourite;
-using Entities.ViewModelEntities.Support;
-using System.Collections.Generic;
-
 namespace DAL
 {
     public class SupportAccess : DataAccessBase, ISupport

@@ -1,8 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Task;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-using System.Collections.Generic;
-using System.Text.Json;
-
 namespace DAL
 {
     public class TaskAccess : DataAccessBase, ITaskAccess

@@ -1,11 +1,3 @@
-using DAL.Interfaces.Admin.Templates;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.DepartmentTemplate;
-using Entities.ViewModelEntities.Admin.DocTypeTemplate;
-using Entities.ViewModelEntities.Admin.RightTemplate;
-using System.Collections.Generic;
-using System.Text.Json;
-
 namespace DAL
 {
     public class TemplateAccess : DataAccessBase, ITemplateAccess

@@ -1,6 +1,3 @@
-using DAL.Interfaces.Test_Search;
-using System.Data;
-
 namespace DAL
 {
     public class Test_SearchAccess : DataAccessBase, ITest_Search

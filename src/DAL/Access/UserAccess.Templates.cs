@@ -1,5 +1,3 @@
-using Entities.ViewModelEntities;
-
 namespace DAL
 {
     public partial class UserAccess

@@ -1,13 +1,3 @@
-using DAL.Interfaces.FrontEndUser;
-using DAL.Interfaces.FrontEndUser.MyProfile;
-using DAL.Interfaces.UserManagement;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities;
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-
 namespace DAL
 {
     public partial class UserAccess : DataAccessBase, IUser, IMyProfileAccess, IFrontEndUserAccess

@@ -1,5 +1,3 @@
-using DAL.Interfaces.FrontEndUser.Workflow;
-
 namespace DAL
 {
     public class WorkflowAccess : DataAccessBase, IWorkflowAccess

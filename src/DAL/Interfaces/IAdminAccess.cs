@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-
 namespace DAL.Interfaces
 {
     public interface IAdminAccess

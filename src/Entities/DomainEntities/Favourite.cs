@@ -1,5 +1,3 @@
-using System;
-
 namespace Entities.DomainEntities
 {
     public class Favourite : EntitiesBase

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Entities.DomainEntities
 {
     public class Login

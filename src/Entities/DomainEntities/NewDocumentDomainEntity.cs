@@ -1,10 +1,3 @@
-using System.Collections.Generic;
-using Entities.ViewModelEntities;
-using Entities.ViewModelEntities.Admin.Country;
-using Entities.ViewModelEntities.Admin.Language;
-using Entities.ViewModelEntities.Admin.MetaData;
-using Entities.ViewModelEntities.Admin.Supplier;
-
 namespace Entities.DomainEntities
 {
     public class NewDocumentDomainEntity

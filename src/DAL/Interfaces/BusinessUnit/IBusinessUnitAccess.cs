@@ -1,5 +1,3 @@
-using Entities.ViewModelEntities.BusinessUnit;
-
 namespace DAL.Interfaces.BusinessUnit
 {
     public interface IBusinessUnitAccess

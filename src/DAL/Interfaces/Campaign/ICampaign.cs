@@ -1,6 +1,3 @@
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Campaign;
-
 namespace DAL.Interfaces.Campaign
 {
     public interface ICampaign

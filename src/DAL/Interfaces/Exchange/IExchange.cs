@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using Entities.ViewModelEntities.Exchange;
-
 namespace DAL.Interfaces.Exchange
 {
     public interface IExchange

@@ -1,6 +1,3 @@
-using Entities.DomainEntities;
-using Entities.ViewModelEntities;
-
 namespace DAL.Interfaces.FrontEndUser
 {
     public interface IFrontEndUserAccess

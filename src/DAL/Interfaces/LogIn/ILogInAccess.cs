@@ -1,5 +1,3 @@
-using Entities.DomainEntities;
-
 namespace DAL.Interfaces.LogIn
 {
     public interface ILogInAccess

@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using Entities.ViewModelEntities.Favourite;
-using Entities.ViewModelEntities.Support;
-
 namespace DAL.Interfaces.Support
 {
     public interface ISupport

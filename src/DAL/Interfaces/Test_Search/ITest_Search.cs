@@ -1,5 +1,3 @@
-using System.Data;
-
 namespace DAL.Interfaces.Test_Search
 {
     public interface ITest_Search

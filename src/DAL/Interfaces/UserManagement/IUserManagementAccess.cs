@@ -1,9 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities;
-
 namespace DAL.Interfaces.UserManagement
 {
     public interface IUserManagementAccess

@@ -1,5 +1,3 @@
-using Entities.DomainEntities;
-
 namespace Entities.ViewModelEntities.Admin
 {
     public class DocumentTypeVMEntity

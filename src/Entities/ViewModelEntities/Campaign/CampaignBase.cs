@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using Entities.DomainEntities;
-
 namespace Entities.ViewModelEntities.Campaign
 {
     public class CampaignBase : EntitiesBase

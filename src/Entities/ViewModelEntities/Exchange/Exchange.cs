@@ -1,5 +1,3 @@
-using System;
-
 namespace Entities.ViewModelEntities.Exchange
 {
     public class Exchange : EntitiesBase

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 namespace Entities.ViewModelEntities.Support
 {
     public class Support

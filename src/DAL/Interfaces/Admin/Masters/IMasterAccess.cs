@@ -1,16 +1,3 @@
-using System.Collections.Generic;
-using System.Data;
-using Entities;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.Country;
-using Entities.ViewModelEntities.Admin.Department;
-using Entities.ViewModelEntities.Admin.Language;
-using Entities.ViewModelEntities.Admin.MetaData;
-using Entities.ViewModelEntities.Admin.OnLineImage;
-using Entities.ViewModelEntities.Admin.Supplier;
-using Entities.ViewModelEntities.Admin.UserGroup;
-using Entities.ViewModelEntities.BusinessUnit;
-
 namespace DAL.Interfaces.Admin.Masters
 {
     public interface IMasterAccess

@@ -1,9 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin.DepartmentTemplate;
-using Entities.ViewModelEntities.Admin.DocTypeTemplate;
-using Entities.ViewModelEntities.Admin.RightTemplate;
-
 namespace DAL.Interfaces.Admin.Templates
 {
     public interface ITemplateAccess

@@ -1,5 +1,3 @@
-using Entities.ViewModelEntities.FrontEndUser.Alert;
-
 namespace DAL.Interfaces.FrontEndUser.Alert
 {
     public interface IAlertAccess

@@ -1,10 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.FrontEndUser.Alert;
-using Entities.ViewModelEntities.FrontEndUser.Notification;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-using Entities.ViewModelEntities.FrontEndUser.UserComment;
-
 namespace DAL.Interfaces.FrontEndUser.Dashboard
 {
     public interface IDashboardAccess

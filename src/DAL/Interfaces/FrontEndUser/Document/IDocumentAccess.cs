@@ -1,10 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Admin;
-using Entities.ViewModelEntities.FrontEndUser.Document;
-using Entities.ViewModelEntities.FrontEndUser.Search;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-
 namespace DAL.Interfaces.FrontEndUser.Document
 {
     public interface IDocumentAccess

@@ -1,7 +1,3 @@
-using System.Data;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.Favourite;
-
 namespace DAL.Interfaces.FrontEndUser.Favourites
 {
     public interface IFavouritesAccess

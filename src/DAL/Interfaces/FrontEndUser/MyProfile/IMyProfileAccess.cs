@@ -1,5 +1,3 @@
-using Entities.DomainEntities;
-
 namespace DAL.Interfaces.FrontEndUser.MyProfile
 {
     public interface IMyProfileAccess

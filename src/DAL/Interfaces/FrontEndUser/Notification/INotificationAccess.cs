@@ -1,6 +1,3 @@
-using Entities.ViewModelEntities.Favourite;
-using Entities.ViewModelEntities.FrontEndUser.Notification;
-
 namespace DAL.Interfaces.FrontEndUser.Notification
 {
     public interface INotificationAccess

@@ -1,4 +1,3 @@
-
 namespace DAL.Interfaces.FrontEndUser.Search
 {
     public interface ISearchAccess

@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-using Entities.ViewModelEntities.FrontEndUser.Task;
-
 namespace DAL.Interfaces.FrontEndUser.Task
 {
     public interface ITaskAccess

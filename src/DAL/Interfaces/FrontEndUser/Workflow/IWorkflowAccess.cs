@@ -1,4 +1,3 @@
-
 namespace DAL.Interfaces.FrontEndUser.Workflow
 {
     public interface IWorkflowAccess

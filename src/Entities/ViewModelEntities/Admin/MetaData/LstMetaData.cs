@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-
 namespace Entities.ViewModelEntities.Admin.MetaData
 {
     public class LstMetaData

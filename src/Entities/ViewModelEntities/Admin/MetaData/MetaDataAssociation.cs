@@ -1,6 +1,3 @@
-using Entities.DomainEntities;
-using System.Collections.Generic;
-
 namespace Entities.ViewModelEntities.Admin.MetaData
 {
     public class MetaDataAssociation

@@ -1,5 +1,3 @@
-using System.Data;
-
 namespace Entities.ViewModelEntities.Admin.OnLineImage
 {
     public class OnLineImageVME

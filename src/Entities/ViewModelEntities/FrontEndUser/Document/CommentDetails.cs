@@ -1,5 +1,3 @@
-using System;
-
 namespace Entities.ViewModelEntities.FrontEndUser.Document
 {
     public class CommentDetails

@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using Entities.DomainEntities;
-using System;
-
 namespace Entities.ViewModelEntities.FrontEndUser.Document
 {
     public class DocumentDetails

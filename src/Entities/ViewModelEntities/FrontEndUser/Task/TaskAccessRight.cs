@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Entities.ViewModelEntities.FrontEndUser.Task
 {
     public class TaskAccessRight

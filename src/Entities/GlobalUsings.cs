@@ -1,0 +1,9 @@
+global using Entities.DomainEntities;
+global using Entities.ViewModelEntities.Admin.Country;
+global using Entities.ViewModelEntities.Admin.Language;
+global using Entities.ViewModelEntities.Admin.MetaData;
+global using Entities.ViewModelEntities.Admin.Supplier;
+global using Entities.ViewModelEntities;
+global using System.Collections.Generic;
+global using System.Data;
+global using System;
