@@ -27,6 +27,6 @@ namespace DAL
         public NotificationViewModelEntity.NotificationItems GetSortedNotificationItems(string userID, string SortBy, string SortOrder, int selectedPage) => new NotificationAccess(objFactory).Page(userID, SortBy, SortOrder, 10, selectedPage);
         public void OnTheFly() => Execute("INSERT INTO Alert (UserID, DocumentID, Message) SELECT CreatedBy, DocumentID, 'Document expired' FROM Document WHERE IsDeleted = 0 AND date(ExpiryDate) <= date('now') AND DocumentID NOT IN (SELECT DocumentID FROM Alert WHERE TaskID IS NULL)");
         public List<CalendarEvents> GetCalendarEvents(CalendarEvents objEvent) => List<CalendarEvents>("SELECT * FROM (SELECT DocumentID, Title, 'Task' AS EventType, t.CreatedDate AS StartDate FROM Task t JOIN Document USING (DocumentID) WHERE UserID = @p0 UNION ALL SELECT DocumentID, Title, 'Publish', PublishDate FROM Document WHERE CreatedBy = @p0) WHERE date(StartDate) BETWEEN date(@p1) AND date(@p2) ORDER BY StartDate", objEvent.UserID, objEvent.StartDate, objEvent.EndDate);
-        public AssetDomainEntity GetCalendarEventInfo(int DocumentID) => Single<AssetDomainEntity>("SELECT * FROM Document WHERE DocumentID = @p0", DocumentID);
+        public AssetDomainEntity GetCalendarEventInfo(int DocumentID) => new AssetDomainEntity { DocumentID = DocumentID, AssetList = List<AssetDomainEntity>("SELECT * FROM Asset WHERE DocumentID = @p0 AND IsArchived = 0", DocumentID) };
     }
 }
