@@ -89,6 +89,12 @@ namespace DAL
             return objList;
         }
 
+        protected static T With<T>(T objEntity, Action<T> objFill)
+        {
+            objFill(objEntity);
+            return objEntity;
+        }
+
         protected T Single<T>(string sql, params object[] args) where T : new() => List<T>(sql, args).FirstOrDefault();
 
         private static object ConvertTo(object value, Type type)

@@ -6,12 +6,6 @@ namespace DAL
         private const string AssetSql = "SELECT a.* FROM Asset a JOIN Document d USING (DocumentID) WHERE d.IsDeleted = 0 AND ";
         private const string InList = "(',' || {0} || ',') LIKE ('%,' || {1} || ',%')";
 
-        private static T With<T>(T objEntity, Action<T> objFill)
-        {
-            objFill(objEntity);
-            return objEntity;
-        }
-
         private AssetDomainEntity Assets(bool IsArchived, List<DocumentMetaData> objValues, string AssetName = "") => new AssetDomainEntity { AssetList = List<AssetDomainEntity>(AssetSql + "a.IsArchived = @p0 AND IFNULL(a.AssetName, '') LIKE '%' || @p1 || '%' AND NOT EXISTS (SELECT 1 FROM json_each(@p2) j WHERE j.value ->> 'Value' <> '' AND NOT EXISTS (SELECT 1 FROM DocumentMetadata m WHERE m.DocumentID = a.DocumentID AND m.MetadataID = j.value ->> 'MetadataID' AND m.Value LIKE '%' || (j.value ->> 'Value') || '%'))", IsArchived, AssetName, JsonSerializer.Serialize(objValues)) };
 
         public DocumentMetadataDomainEntity GetDocumentImages(DocumentMetadataDomainEntity objDocInfoDomainEntity) => With(objDocInfoDomainEntity, o => o.ImageList = List<AssetDomainEntity>(ImageSql + "a.DocumentID = @p0", o.DocumentID));

@@ -20,14 +20,14 @@ namespace DAL
         public int CheckOnlineImage(int BUID, int CountryID) => ScalarInt("SELECT COUNT(*)" + Pair, BUID, CountryID);
 
         public UserGroup GetUserGroup(UserGroup objUserGroup) => Get<UserGroup>("UserGroup", objUserGroup.UserGroupID);
-        public ListUserGroup GetUserGroupList(ListUserGroup objLstobjUserGroupItems, bool isActive = false) => Fill(objLstobjUserGroupItems, o => o.UserGroupItems = Find<UserGroup>("UserGroup", "", isActive ? "IsActive" : "1"));
+        public ListUserGroup GetUserGroupList(ListUserGroup objLstobjUserGroupItems, bool isActive = false) => With(objLstobjUserGroupItems, o => o.UserGroupItems = Find<UserGroup>("UserGroup", "", isActive ? "IsActive" : "1"));
         public IList<UserGroup> GetAllActiveUserGroup() => Find<UserGroup>("UserGroup", "", "IsActive");
         public int SaveUserGroup(UserGroup objUserGroup) => Save("UserGroup", objUserGroup);
 
         public int SaveAppUserGroupRights(DataTable dtApprights) => ScalarInt("DELETE FROM UserGroupRight WHERE UserGroupID IN (SELECT value->>'UserGroupID' FROM json_each(@p0)); INSERT OR IGNORE INTO UserGroupRight SELECT value->>'UserGroupID',value->>'ApplicationRightID' FROM json_each(@p0); SELECT changes()", Json(dtApprights));
 
         private List<RightsInUserGroup> Rights(int intUserGroupID, bool blnAll) => List<RightsInUserGroup>("SELECT r.*,g.UserGroupID IS NOT NULL IsAssigned FROM ApplicationRight r LEFT JOIN UserGroupRight g ON g.ApplicationRightID=r.ApplicationRightID AND UserGroupID=@p0 WHERE @p1 OR IsAssigned ORDER BY 1", intUserGroupID, blnAll);
-        private ApplicationUserGroup AppRights(ApplicationUserGroup objGroup, bool blnAll) => Fill(objGroup, o => o.Rights = Rights(o.UserGroupID, blnAll));
+        private ApplicationUserGroup AppRights(ApplicationUserGroup objGroup, bool blnAll) => With(objGroup, o => o.Rights = Rights(o.UserGroupID, blnAll));
         public ApplicationUserGroup GetAppUserGroupRightBYGroupID(ApplicationUserGroup objappUserGrouprght) => AppRights(objappUserGrouprght, false);
         public ApplicationUserGroup GetAllAppRights(ApplicationUserGroup objappUserGroup) => AppRights(objappUserGroup, true);
         public IList<RightsInUserGroup> GetRigthsInUserGroup(int UserGroupID) => Rights(UserGroupID, false);
@@ -38,7 +38,7 @@ namespace DAL
         private List<Metadata> Catalog(string strIDs, bool blnActive) => List<Metadata>("SELECT * FROM Metadata WHERE IsCatalog AND (IsActive OR NOT @p1) AND (IFNULL(@p0,'')='' OR instr(','||@p0||',', ','||MetadataID||',')) ORDER BY MetadataName", strIDs, blnActive);
         public int SaveCatalogMetadata(Metadata objMetadata) => ScalarInt("UPDATE Metadata SET IsCatalog=1 WHERE MetadataID=@p0; SELECT @p0", SaveDocumentTypeMetadata(objMetadata));
         public Metadata GetCatalogMetadata(int MetadataID) => GetDocumentTypeMetadata(MetadataID);
-        public LstMetaData GetCatalogMetadataList(LstMetaData objLstMetadataItems) => Fill(objLstMetadataItems, o => o.MetadataItems = Find<Metadata>("Metadata", o.SearchText, "IsCatalog"));
+        public LstMetaData GetCatalogMetadataList(LstMetaData objLstMetadataItems) => With(objLstMetadataItems, o => o.MetadataItems = Find<Metadata>("Metadata", o.SearchText, "IsCatalog"));
         public DropDownMaster GetCatalogDropDownValues(DropDownMaster objLstMetadataItems) => GetDropDownValues(objLstMetadataItems);
         public IList<Metadata> GetCatalogMetaDataList(bool IsActive = true) => Catalog("", IsActive);
         public DropDownMaster GetCatalogDropDownValueList(int CatalogDropDownID) => GetDropDownValues(new DropDownMaster { MetadataID = CatalogDropDownID });
@@ -52,7 +52,7 @@ namespace DAL
             return intID;
         }
 
-        public ListCatalogMetadataGroup GetCatalogMetadataGroupList(ListCatalogMetadataGroup objLstMetadataItems) => Fill(objLstMetadataItems, o => o.CatalogMetadataGroups = List<CatalogMetadata>("SELECT * FROM CatalogMetadataGroup ORDER BY GroupName"));
+        public ListCatalogMetadataGroup GetCatalogMetadataGroupList(ListCatalogMetadataGroup objLstMetadataItems) => With(objLstMetadataItems, o => o.CatalogMetadataGroups = List<CatalogMetadata>("SELECT * FROM CatalogMetadataGroup ORDER BY GroupName"));
         public CatalogMetadata GetMetadataGroupByID(CatalogMetadata objLstMetadataItems) => Get<CatalogMetadata>("CatalogMetadataGroup", objLstMetadataItems.CatalogMetadataGroupID);
         public int ActiveInactiveCatalogGroup(CatalogMetadata objMetadata) => Execute("UPDATE CatalogMetadataGroup SET IsActive=@p1 WHERE CatalogMetadataGroupID=@p0", objMetadata.CatalogMetadataGroupID, objMetadata.IsActive);
 

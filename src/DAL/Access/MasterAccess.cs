@@ -8,15 +8,15 @@ namespace DAL
         }
 
         public LanguageDetail GetLanguage(LanguageDetail objLanguageDetail) => Get<LanguageDetail>("Language", objLanguageDetail.LanguageID);
-        public LstLanguageItems GetLanguageList(LstLanguageItems objLstLanguageItems) => Fill(objLstLanguageItems, o => o.LanguageItems = Find<LanguageDetail>("Language", o.SearchText));
+        public LstLanguageItems GetLanguageList(LstLanguageItems objLstLanguageItems) => With(objLstLanguageItems, o => o.LanguageItems = Find<LanguageDetail>("Language", o.SearchText));
         public int SaveLanguage(LanguageDetail languageDetail) => Save("Language", languageDetail);
         public CountryDetails GetCountry(CountryDetails objCountryDetail) => Get<CountryDetails>("Country", objCountryDetail.CountryID);
-        public ListCountryItems GetCountryList(ListCountryItems objLstCountryItems) => Fill(objLstCountryItems, o => o.CountryItems = Find<CountryDetails>("Country", o.SearchText));
+        public ListCountryItems GetCountryList(ListCountryItems objLstCountryItems) => With(objLstCountryItems, o => o.CountryItems = Find<CountryDetails>("Country", o.SearchText));
         public int SaveCountry(CountryDetails CountryDetail) => Save("Country", CountryDetail);
         public IList<DepartmentDetails> GetDepartment(int departmentId, string departmentIds = "") => List<DepartmentDetails>("SELECT * FROM Department WHERE IsDeleted=0 AND (DepartmentID=@p0 OR instr(','||@p1||',', ','||DepartmentID||',') OR @p0=0 AND IFNULL(@p1,'')='')", departmentId, departmentIds);
         public IList<DepartmentDetails> GetDepartmentsInCountry(int countryId, bool notIn = false) => InLink<DepartmentDetails>("Department", "CountryDepartment", "CountryID", countryId, notIn);
         public Supplier GetSupplier(Supplier objSupplierDetail) => Get<Supplier>("Supplier", objSupplierDetail.SupplierID);
-        public ListSuppliers GetSupplierList(ListSuppliers objListSuppliers) => Fill(objListSuppliers, o => o.SupplierItems = Find<Supplier>("Supplier", o.SearchText));
+        public ListSuppliers GetSupplierList(ListSuppliers objListSuppliers) => With(objListSuppliers, o => o.SupplierItems = Find<Supplier>("Supplier", o.SearchText));
         public int SaveSupplier(Supplier Supplier) => Save("Supplier", Supplier);
 
         public int SaveDocumentType(DocumentType objDocumentType)
@@ -32,14 +32,14 @@ namespace DAL
         }
 
         public int EditDocumentType(DocumentType objDocumentType) => SaveDocumentType(objDocumentType);
-        public DocumentType GetDocumentTypeList(DocumentType objDocumentType) => Fill(objDocumentType, o => o.DocumentTypes = Find<DocumentType>("DocumentType", o.SearchText, "IsDeleted=0"));
+        public DocumentType GetDocumentTypeList(DocumentType objDocumentType) => With(objDocumentType, o => o.DocumentTypes = Find<DocumentType>("DocumentType", o.SearchText, "IsDeleted=0"));
         public DocumentType GetDocumentTypeByID(int DocumentTypeID) => Get<DocumentType>("DocumentType", DocumentTypeID);
         public int DeleteDocumentType(DocumentType objDocumentType) => Execute("UPDATE DocumentType SET IsDeleted=1 WHERE DocumentTypeID=@p0", objDocumentType.DocumentTypeID);
         public IList<Metadata> GetMetaDataList(string metadataids = "", bool IsActive = true) => List<Metadata>("SELECT * FROM Metadata WHERE IsCatalog=0 AND (IsActive OR NOT @p1) AND (IFNULL(@p0,'')='' OR instr(','||@p0||',', ','||MetadataID||','))", metadataids, IsActive);
         public int GetMaxUniqueFolderIDInDocType() => ScalarInt("SELECT MAX(UniqueFolderID) FROM Folder");
         public IList<Folder> GetFoldersInDocType(int DoctypeID) => List<Folder>("SELECT * FROM Folder WHERE DocumentTypeID=@p0 AND IsDeleted=0", DoctypeID);
         public IList<Metadata> GetMetadataInDocType(int DoctypeID) => List<Metadata>("SELECT m.* FROM Metadata m JOIN DocumentTypeMetadata USING (MetadataID) WHERE DocumentTypeID=@p0 ORDER BY Sequence", DoctypeID);
-        public ListDepartmentItems GetDepartmentList(ListDepartmentItems objDepartment) => Fill(objDepartment, o => o.DepartmentItems = Find<DepartmentDetails>("Department", o.SearchText, "IsDeleted=0"));
+        public ListDepartmentItems GetDepartmentList(ListDepartmentItems objDepartment) => With(objDepartment, o => o.DepartmentItems = Find<DepartmentDetails>("Department", o.SearchText, "IsDeleted=0"));
         public int DeleteDepartment(DepartmentDetails objDepartment) => Execute("UPDATE Department SET IsDeleted=1 WHERE DepartmentID=@p0", objDepartment.DepartmentID);
         public DepartmentDetails GetDepartmentByID(int DepartmentID) => Single<DepartmentDetails>("SELECT *, (SELECT group_concat(CountryID) FROM CountryDepartment WHERE DepartmentID=@p0) CountryIDs FROM Department WHERE DepartmentID=@p0", DepartmentID);
         public int EditDepartment(DepartmentDetails objDepartment) => SaveDepartment(objDepartment);
@@ -61,7 +61,7 @@ namespace DAL
             return intID;
         }
 
-        public LstBusinessUnitItems GetBusinessUnitList(LstBusinessUnitItems objListBU) => Fill(objListBU, o => o.BusinessUnitItems = Find<BusinessUnitItem>("BusinessUnit", o.SearchText));
+        public LstBusinessUnitItems GetBusinessUnitList(LstBusinessUnitItems objListBU) => With(objListBU, o => o.BusinessUnitItems = Find<BusinessUnitItem>("BusinessUnit", o.SearchText));
         public int ActiveInactiveBusinessUnit(Entities.DomainEntities.BusinessUnit objBU) => Execute("UPDATE BusinessUnit SET IsActive=@p1 WHERE BUID=@p0", objBU.BUID, objBU.IsActive);
         public Entities.DomainEntities.BusinessUnit GetBusinessUnit(int BUID) => Get<Entities.DomainEntities.BusinessUnit>("BusinessUnit", BUID);
         public IList<CountryDetails> GetCountriesInBusinessUnit(int businessUnitId, bool notIn = false) => InLink<CountryDetails>("Country", "BusinessUnitCountry", "BUID", businessUnitId, notIn, "1");
@@ -74,18 +74,12 @@ namespace DAL
         }
 
         public Metadata GetDocumentTypeMetadata(int MetadataID) => Get<Metadata>("Metadata", MetadataID);
-        public LstMetaData GetMetadataList(LstMetaData objLstMetadataItems) => Fill(objLstMetadataItems, o => o.MetadataItems = Find<Metadata>("Metadata", o.SearchText, "IsCatalog=0"));
-        public DropDownMaster GetDropDownValues(DropDownMaster objLstMetadataItems) => Fill(objLstMetadataItems, o => o.DropDownValues = List<DropDownMaster>("SELECT * FROM DropDownValue WHERE MetadataID=@p0", o.MetadataID));
+        public LstMetaData GetMetadataList(LstMetaData objLstMetadataItems) => With(objLstMetadataItems, o => o.MetadataItems = Find<Metadata>("Metadata", o.SearchText, "IsCatalog=0"));
+        public DropDownMaster GetDropDownValues(DropDownMaster objLstMetadataItems) => With(objLstMetadataItems, o => o.DropDownValues = List<DropDownMaster>("SELECT * FROM DropDownValue WHERE MetadataID=@p0", o.MetadataID));
         public IList<Entities.DomainEntities.BusinessUnit> GetBusinessUnits() => List<Entities.DomainEntities.BusinessUnit>("SELECT * FROM BusinessUnit WHERE IsActive");
         public int IsExistsEntityName(int entityID, EntityType Type, string entityname) => ScalarInt($"SELECT COUNT(*) FROM {Type} WHERE {Type}Name=@p1 COLLATE NOCASE AND {Key($"{Type}")}<>@p0", entityID, entityname);
 
         private static string Key(string strTable) => strTable == "BusinessUnit" ? "BUID" : strTable + "ID";
-
-        private static T Fill<T>(T objList, Action<T> objFill)
-        {
-            objFill(objList);
-            return objList;
-        }
 
         private T Get<T>(string strTable, int intID) where T : new() => Single<T>($"SELECT * FROM {strTable} WHERE {Key(strTable)}=@p0", intID);
 

@@ -11,15 +11,13 @@ namespace DAL
         {
         }
 
-        private static T With<T>(T objItem, object objFilled) => objItem;
-
         private int Publish(int taskID, object objPublish)
         {
             string strDue = "COALESCE(@p1, IFNULL(PublishDate, '') <= CURRENT_TIMESTAMP)";
             return Execute("UPDATE Document SET IsPublished = " + strDue + ", Status = iif(" + strDue + ", 'Published', 'Approved') WHERE DocumentID = " + DocOf + " AND NOT EXISTS (SELECT 1 FROM Task WHERE DocumentID = Document.DocumentID AND Status <> 'Approved')", taskID, objPublish);
         }
 
-        public TaskViewModelEntity.TaskItems GetTaskDetail(TaskViewModelEntity.TaskItems objTask) => With(objTask, objTask.TaskList = sortTaskDetail(objTask.UserID.ToString(), null, null, 0).TaskList);
+        public TaskViewModelEntity.TaskItems GetTaskDetail(TaskViewModelEntity.TaskItems objTask) => With(objTask, o => o.TaskList = sortTaskDetail(objTask.UserID.ToString(), null, null, 0).TaskList);
 
         public string CheckOutTask(string userID, string strMessage) => Scalar("SELECT @p1 || group_concat(Title, ', ') FROM Task JOIN Document d USING (DocumentID) WHERE CheckedOutBy = @p0 AND IsCheckedOut", userID, strMessage) as string;
 
@@ -27,11 +25,11 @@ namespace DAL
 
         public TaskDetail getTaskByTaskId(TaskDetail objTask) => Single<TaskDetail>(TaskSql + "TaskID = @p0", objTask.TaskID);
 
-        public TaskDetail getCommentsByDocumentId(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>(CommentSql + "DocumentID = @p0", objTask.DocumentID));
+        public TaskDetail getCommentsByDocumentId(TaskDetail objTask) => With(objTask, o => o.Items = List<TaskDetail>(CommentSql + "DocumentID = @p0", objTask.DocumentID));
 
         public TaskDetail GetTaskApprovalLevelDetaisById(TaskDetail objTask) => Single<TaskDetail>("SELECT *, (SELECT MAX(ApprovalLevel) FROM Task WHERE DocumentID = t.DocumentID) TotalLevels FROM Task t WHERE TaskID = @p0", objTask.TaskID);
 
-        public TaskDetail GetTaskInfoLevelwise(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>(TaskSql + "DocumentID = " + DocOf + " ORDER BY ApprovalLevel", objTask.TaskID));
+        public TaskDetail GetTaskInfoLevelwise(TaskDetail objTask) => With(objTask, o => o.Items = List<TaskDetail>(TaskSql + "DocumentID = " + DocOf + " ORDER BY ApprovalLevel", objTask.TaskID));
 
         public string UpdateIsCheckedOut(TaskDetail objTask)
         {
@@ -39,9 +37,9 @@ namespace DAL
             return Scalar("SELECT UserName FROM Task JOIN Users ON Users.UserID = CheckedOutBy WHERE TaskID = @p0 AND IsCheckedOut", objTask.TaskID) as string;
         }
 
-        public TaskDetail getCommentsByTaskId(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>(CommentSql + "TaskID = @p0", objTask.TaskID));
+        public TaskDetail getCommentsByTaskId(TaskDetail objTask) => With(objTask, o => o.Items = List<TaskDetail>(CommentSql + "TaskID = @p0", objTask.TaskID));
 
-        public TaskDetail GetTaskVesionByID(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>("SELECT * FROM DocumentHistory WHERE DocumentID = " + DocOf, objTask.TaskID));
+        public TaskDetail GetTaskVesionByID(TaskDetail objTask) => With(objTask, o => o.Items = List<TaskDetail>("SELECT * FROM DocumentHistory WHERE DocumentID = " + DocOf, objTask.TaskID));
 
         public int InsertintotblDocuments(TaskViewModelEntity objTask) => Publish(objTask.TaskID, null);
 
@@ -60,7 +58,7 @@ namespace DAL
 
         public int SetApproverMailStatus(EmailApprover objApprover) => Execute("UPDATE Task SET MailSent = 1 WHERE TaskID = @p0", objApprover.TaskID);
 
-        public TaskDetail GetImageDetails(TaskDetail objTask) => With(objTask, objTask.Items = List<TaskDetail>("SELECT AssetID, AssetName, ImageID, ImageName FROM Asset LEFT JOIN AssetImage USING (AssetID) WHERE DocumentID = " + DocOf, objTask.TaskID));
+        public TaskDetail GetImageDetails(TaskDetail objTask) => With(objTask, o => o.Items = List<TaskDetail>("SELECT AssetID, AssetName, ImageID, ImageName FROM Asset LEFT JOIN AssetImage USING (AssetID) WHERE DocumentID = " + DocOf, objTask.TaskID));
 
         public int UpdateTaskAccessRights(TaskAccessRight objTask) => Execute("DELETE FROM AccessRight WHERE TaskID = @p0; INSERT INTO AccessRight (TaskID, DocumentID, UserGroupID, CanView, CanEdit) SELECT TaskID, DocumentID, value ->> 'UserGroupID', value ->> 'CanView', value ->> 'CanEdit' FROM Task, json_each(@p1) WHERE TaskID = @p0", objTask.TaskID, JsonSerializer.Serialize(objTask.AccessRights));
 
@@ -70,6 +68,6 @@ namespace DAL
 
         public int AutoPublishTask(int TaskID, int Type) => Publish(TaskID, Type == 1);
 
-        public TaskViewModelEntity.TaskItems GetAssignedDraftUserList(TaskViewModelEntity.TaskItems objTask) => With(objTask, objTask.TaskList = List<TaskDetail>("SELECT a.*, Title FROM AssignedDraftUser a JOIN Draft d USING (DraftID) WHERE UserID = @p0 AND IsDeleted = 0", objTask.UserID));
+        public TaskViewModelEntity.TaskItems GetAssignedDraftUserList(TaskViewModelEntity.TaskItems objTask) => With(objTask, o => o.TaskList = List<TaskDetail>("SELECT a.*, Title FROM AssignedDraftUser a JOIN Draft d USING (DraftID) WHERE UserID = @p0 AND IsDeleted = 0", objTask.UserID));
     }
 }
