@@ -24,7 +24,7 @@ namespace Managers.Tests
         {
             DocumentMetadataDomainEntity objDoc = Seed.Submit(objF).Doc;
             DocumentManager D = objF.GetManager<DocumentManager>();
-            (objDoc.DocumentID, objDoc.Title, objDoc.ExpiryDate) = (0, "A", DateTime.Today.AddDays(-1));
+            (objDoc.DocumentID, objDoc.Title, objDoc.ExpiryDate) = (0, "A", DateTime.UtcNow.Date.AddDays(-1));
             intTask = D.SaveDocumentInfoInTask(objDoc).TaskID;
             D.SaveDocumentComment(new DocumentViewModelEntity { TaskID = intTask, CommentText = "ok" });
             D.AssignDraftUser(new AssignedDraftUserDomainEntity { DraftID = D.SaveDocumentInfoAsDraft(objDoc).DraftID, UserID = 2 });
@@ -42,7 +42,7 @@ namespace Managers.Tests
             }
             Assert.Equal(2, objD.GetTaskItems("2").TaskList.Count);
             Assert.Equal("ok", Assert.Single(objD.GetUserCommentItems("1").UserCommentList).CommentText);
-            Assert.Equal(2, objD.GetCalendarEvents(new CalendarEvents { UserID = 2, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(1) }).Count);
+            Assert.Equal(2, objD.GetCalendarEvents(new CalendarEvents { UserID = 2, StartDate = DateTime.UtcNow.Date, EndDate = DateTime.UtcNow.Date.AddDays(1) }).Count);
             Assert.Equal(2, objD.GetCalendarEventInfo(1).AssetList.Count);
             objD.OnTheFly();
             objD.OnTheFly();
