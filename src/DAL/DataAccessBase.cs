@@ -5,7 +5,7 @@ namespace DAL
     /// </summary>
     public abstract class DataAccessBase
     {
-        private readonly SQLDataAccessFactory factory;
+        protected readonly SQLDataAccessFactory factory;
 
         protected DataAccessBase(SQLDataAccessFactory factory)
         {
@@ -88,6 +88,8 @@ namespace DAL
             }
             return objList;
         }
+
+        protected static string InList(string strList, string strColumn) => "instr(',' || " + strList + " || ',', ',' || " + strColumn + " || ',')";
 
         protected static T With<T>(T objEntity, Action<T> objFill)
         {

@@ -9,7 +9,6 @@ namespace DAL
 
         private const string Items = "SELECT f.FavDocumentID, f.FavFolderID, f.DocumentID, f.FolderID, f.DraftID, f.CreatedDate, COALESCE(d.Title, r.Title, o.FolderName) AS Title FROM FavDocument f LEFT JOIN Document d ON d.DocumentID = f.DocumentID LEFT JOIN Draft r ON r.DraftID = f.DraftID LEFT JOIN Folder o ON o.FolderID = f.FolderID WHERE f.UserID = @p0 ";
         private const string Folders = "SELECT FavFolderID, ParentFavFolderID, FolderName, CreatedDate, 1 AS IsFolder FROM FavFolder WHERE UserID = @p0 ";
-        private const string InList = "(',' || @p1 || ',') LIKE ('%,' || {0} || ',%')";
 
         public FavouriteItems GetFavouriteItems(string userID) => GetSortedFavouriteItems(userID, "CreatedDate", "DESC");
 
@@ -29,13 +28,13 @@ namespace DAL
 
         public ResultSet DeleteFavFolderDocument(string FavDocumentArray, string FavFolderArray, int UserId)
         {
-            string strTree = "WITH RECURSIVE t(ID) AS (SELECT FavFolderID FROM FavFolder WHERE UserID = @p0 AND " + string.Format(InList, "FavFolderID") + " UNION SELECT f.FavFolderID FROM FavFolder f JOIN t ON f.ParentFavFolderID = t.ID) ";
+            string strTree = "WITH RECURSIVE t(ID) AS (SELECT FavFolderID FROM FavFolder WHERE UserID = @p0 AND " + InList("@p1", "FavFolderID") + " UNION SELECT f.FavFolderID FROM FavFolder f JOIN t ON f.ParentFavFolderID = t.ID) ";
             int intDone = Execute(strTree + "DELETE FROM FavDocument WHERE FavFolderID IN t", UserId, FavFolderArray);
             intDone += Execute(strTree + "DELETE FROM FavFolder WHERE FavFolderID IN t", UserId, FavFolderArray);
-            return Done(intDone + Execute("DELETE FROM FavDocument WHERE UserID = @p0 AND " + string.Format(InList, "FavDocumentID"), UserId, FavDocumentArray));
+            return Done(intDone + Execute("DELETE FROM FavDocument WHERE UserID = @p0 AND " + InList("@p1", "FavDocumentID"), UserId, FavDocumentArray));
         }
 
-        public ResultSet MoveFavFolderDocument(string FavDocumentArray, string FavFolderArray, int ParentFavFolderId, int UserId) => Done(Execute("UPDATE FavDocument SET FavFolderID = @p2 WHERE UserID = @p0 AND " + string.Format(InList, "FavDocumentID"), UserId, FavDocumentArray, ParentFavFolderId) + Execute("UPDATE FavFolder SET ParentFavFolderID = @p2 WHERE UserID = @p0 AND FavFolderID <> @p2 AND " + string.Format(InList, "FavFolderID"), UserId, FavFolderArray, ParentFavFolderId));
+        public ResultSet MoveFavFolderDocument(string FavDocumentArray, string FavFolderArray, int ParentFavFolderId, int UserId) => Done(Execute("UPDATE FavDocument SET FavFolderID = @p2 WHERE UserID = @p0 AND " + InList("@p1", "FavDocumentID"), UserId, FavDocumentArray, ParentFavFolderId) + Execute("UPDATE FavFolder SET ParentFavFolderID = @p2 WHERE UserID = @p0 AND FavFolderID <> @p2 AND " + InList("@p1", "FavFolderID"), UserId, FavFolderArray, ParentFavFolderId));
         public DataSet GetAllFavFolder(int UserId) => GetAllPopUpFavFolder(UserId);
 
         public DataSet GetAllPopUpFavFolder(int UserId)

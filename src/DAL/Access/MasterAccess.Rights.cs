@@ -35,15 +35,14 @@ namespace DAL
         public IList<NewHierarchy> GetNewHierarchy() => List<NewHierarchy>("SELECT BUID,BusinessUnitName,CountryID,CountryName,DepartmentID,DepartmentName,DocumentTypeID,DocumentTypeName FROM BusinessUnitCountry JOIN BusinessUnit USING(BUID) JOIN Country USING(CountryID) JOIN CountryDepartment USING(CountryID) JOIN Department d USING(DepartmentID) JOIN DepartmentDocumentType USING(DepartmentID) JOIN DocumentType t USING(DocumentTypeID) WHERE d.IsDeleted+t.IsDeleted=0 ORDER BY BusinessUnitName,CountryName,DepartmentName,DocumentTypeName");
         public IList<Hierarchy> GetHierarchies() => List<Hierarchy>("SELECT DISTINCT BUID,CountryID,DepartmentID,DocumentTypeID FROM Approver ORDER BY 1,2,3,4");
 
-        private List<Metadata> Catalog(string strIDs, bool blnActive) => List<Metadata>("SELECT * FROM Metadata WHERE IsCatalog AND (IsActive OR NOT @p1) AND (IFNULL(@p0,'')='' OR instr(','||@p0||',', ','||MetadataID||',')) ORDER BY MetadataName", strIDs, blnActive);
         public int SaveCatalogMetadata(Metadata objMetadata) => ScalarInt("UPDATE Metadata SET IsCatalog=1 WHERE MetadataID=@p0; SELECT @p0", SaveDocumentTypeMetadata(objMetadata));
         public Metadata GetCatalogMetadata(int MetadataID) => GetDocumentTypeMetadata(MetadataID);
         public LstMetaData GetCatalogMetadataList(LstMetaData objLstMetadataItems) => With(objLstMetadataItems, o => o.MetadataItems = Find<Metadata>("Metadata", o.SearchText, "IsCatalog"));
         public DropDownMaster GetCatalogDropDownValues(DropDownMaster objLstMetadataItems) => GetDropDownValues(objLstMetadataItems);
-        public IList<Metadata> GetCatalogMetaDataList(bool IsActive = true) => Catalog("", IsActive);
+        public IList<Metadata> GetCatalogMetaDataList(bool IsActive = true) => Metadatas(true, "", IsActive, " ORDER BY MetadataName");
         public DropDownMaster GetCatalogDropDownValueList(int CatalogDropDownID) => GetDropDownValues(new DropDownMaster { MetadataID = CatalogDropDownID });
         public int ActiveInactiveCatalogMetadata(Metadata objMetadata) => Execute("UPDATE Metadata SET IsActive=@p1 WHERE MetadataID=@p0", objMetadata.MetadataID, objMetadata.IsActive);
-        public IList<Metadata> GetAllCatalogMetadataGroup(string CatalogMetadataIds = null) => Catalog(CatalogMetadataIds, true);
+        public IList<Metadata> GetAllCatalogMetadataGroup(string CatalogMetadataIds = null) => Metadatas(true, CatalogMetadataIds, true, " ORDER BY MetadataName");
 
         public int SaveCatalogMetadataGroup(MetaDataAssociation Associations)
         {

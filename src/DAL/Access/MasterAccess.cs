@@ -13,7 +13,7 @@ namespace DAL
         public CountryDetails GetCountry(CountryDetails objCountryDetail) => Get<CountryDetails>("Country", objCountryDetail.CountryID);
         public ListCountryItems GetCountryList(ListCountryItems objLstCountryItems) => With(objLstCountryItems, o => o.CountryItems = Find<CountryDetails>("Country", o.SearchText));
         public int SaveCountry(CountryDetails CountryDetail) => Save("Country", CountryDetail);
-        public IList<DepartmentDetails> GetDepartment(int departmentId, string departmentIds = "") => List<DepartmentDetails>("SELECT * FROM Department WHERE IsDeleted=0 AND (DepartmentID=@p0 OR instr(','||@p1||',', ','||DepartmentID||',') OR @p0=0 AND IFNULL(@p1,'')='')", departmentId, departmentIds);
+        public IList<DepartmentDetails> GetDepartment(int departmentId, string departmentIds = "") => List<DepartmentDetails>("SELECT * FROM Department WHERE IsDeleted=0 AND (DepartmentID=@p0 OR " + InList("@p1", "DepartmentID") + " OR @p0=0 AND IFNULL(@p1,'')='')", departmentId, departmentIds);
         public IList<DepartmentDetails> GetDepartmentsInCountry(int countryId, bool notIn = false) => InLink<DepartmentDetails>("Department", "CountryDepartment", "CountryID", countryId, notIn);
         public Supplier GetSupplier(Supplier objSupplierDetail) => Get<Supplier>("Supplier", objSupplierDetail.SupplierID);
         public ListSuppliers GetSupplierList(ListSuppliers objListSuppliers) => With(objListSuppliers, o => o.SupplierItems = Find<Supplier>("Supplier", o.SearchText));
@@ -35,7 +35,8 @@ namespace DAL
         public DocumentType GetDocumentTypeList(DocumentType objDocumentType) => With(objDocumentType, o => o.DocumentTypes = Find<DocumentType>("DocumentType", o.SearchText, "IsDeleted=0"));
         public DocumentType GetDocumentTypeByID(int DocumentTypeID) => Get<DocumentType>("DocumentType", DocumentTypeID);
         public int DeleteDocumentType(DocumentType objDocumentType) => Execute("UPDATE DocumentType SET IsDeleted=1 WHERE DocumentTypeID=@p0", objDocumentType.DocumentTypeID);
-        public IList<Metadata> GetMetaDataList(string metadataids = "", bool IsActive = true) => List<Metadata>("SELECT * FROM Metadata WHERE IsCatalog=0 AND (IsActive OR NOT @p1) AND (IFNULL(@p0,'')='' OR instr(','||@p0||',', ','||MetadataID||','))", metadataids, IsActive);
+        public IList<Metadata> GetMetaDataList(string metadataids = "", bool IsActive = true) => Metadatas(false, metadataids, IsActive);
+        private List<Metadata> Metadatas(bool blnCatalog, string strIDs, bool blnActive, string strOrder = "") => List<Metadata>("SELECT * FROM Metadata WHERE IsCatalog=@p2 AND (IsActive OR NOT @p1) AND (IFNULL(@p0,'')='' OR " + InList("@p0", "MetadataID") + ")" + strOrder, strIDs, blnActive, blnCatalog);
         public int GetMaxUniqueFolderIDInDocType() => ScalarInt("SELECT MAX(UniqueFolderID) FROM Folder");
         public IList<Folder> GetFoldersInDocType(int DoctypeID) => List<Folder>("SELECT * FROM Folder WHERE DocumentTypeID=@p0 AND IsDeleted=0", DoctypeID);
         public IList<Metadata> GetMetadataInDocType(int DoctypeID) => List<Metadata>("SELECT m.* FROM Metadata m JOIN DocumentTypeMetadata USING (MetadataID) WHERE DocumentTypeID=@p0 ORDER BY Sequence", DoctypeID);

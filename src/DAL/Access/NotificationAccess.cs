@@ -17,7 +17,7 @@ namespace DAL
 
         private NotificationViewModelEntity.NotificationItems Unsent(string type) => Items("SELECT n.*, Title, EmailID FROM Notification n JOIN Users USING (UserID) LEFT JOIN Document USING (DocumentID) WHERE EmailSent = 0 AND NotificationType = @p0", type);
 
-        private ResultSet Flag(string table, string id, string ids, string flag = "EmailSent") => new ResultSet { IsSuccess = 0 < Execute($"UPDATE {table} SET {flag} = 1 WHERE instr(',' || @p0 || ',', ',' || {id} || ',')", ids) };
+        private ResultSet Flag(string table, string id, string ids, string flag = "EmailSent") => new ResultSet { IsSuccess = 0 < Execute($"UPDATE {table} SET {flag} = 1 WHERE " + InList("@p0", id), ids) };
 
         public NotificationViewModelEntity.NotificationItems GetTaskNotificationItems() => Unsent("Task");
         public bool UpdateTaskNotificationItems(int notificationID, bool status) => Execute("UPDATE Notification SET EmailSent = @p1 WHERE NotificationID = @p0", notificationID, status) > 0;
