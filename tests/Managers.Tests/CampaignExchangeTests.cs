@@ -21,7 +21,7 @@ namespace Managers.Tests
         public void CampaignIsSavedEditedAndListed()
         {
             int intUser = Seed.Submit(objF).Doc.UserID;
-            DocumentMetadataDomainEntity objC = D.SaveCampaignInfo(new DocumentMetadataDomainEntity { CampaignName = "Spring", UserID = intUser, IsDraft = true, AssetIDs = "1,2", MetadataValues = new List<DocumentMetaData> { new DocumentMetaData { MetadataID = 1, Value = "North" } } });
+            DocumentMetadataDomainEntity objC = D.SaveCampaignInfo(new DocumentMetadataDomainEntity { CampaignName = "Spring", UserID = intUser, IsDraft = true, PublishDate = new System.DateTime(2026, 6, 1), AssetIDs = "1,2", MetadataValues = new List<DocumentMetaData> { new DocumentMetaData { MetadataID = 1, Value = "North" } } });
             Assert.Equal(2, D.GetAllCampainAssetList(new AssetDomainEntity { CampaignID = objC.CampaignID }).AssetList.Count);
             CampaignManager C = objF.GetManager<CampaignManager>();
             CampaignSearchItem objS = new CampaignSearchItem { UserID = intUser, StatusID = 2 };
@@ -34,7 +34,7 @@ namespace Managers.Tests
             Assert.Empty(C.GetCampaignDraftList(objS).Campaigns);
             Assert.Equal("Summer", Assert.Single(C.GetCampaignListByStatusID(objS).Campaigns).CampaignName);
             DocumentMetadataDomainEntity objEdit = D.GetCampaignBasicDetailsForEdit(new NewDocumentDomainEntity { CampaignID = objC.CampaignID }).DocumentInfo;
-            Assert.Equal(("Summer", "North"), (objEdit.CampaignName, objEdit.MetadataValues[0].Value));
+            Assert.Equal(("Summer", "North", objC.PublishDate), (objEdit.CampaignName, objEdit.MetadataValues[0].Value, objEdit.PublishDate));
             Assert.Equal(new[] { true, false }, D.GetAllEditCampainAssetList(new AssetDomainEntity { CampaignID = objC.CampaignID }).AssetList.Select(a => a.InCampaign));
         }
 

@@ -40,14 +40,16 @@ namespace Managers.Tests
                 Assert.Equal(strFirst, objD.GetSortedTaskItems("2", "Title", strOrder).TaskList[0].Title);
                 Assert.Equal(strFirst, objD.GetSortedNotificationItems("2", "Title", strOrder, 1).NotificationList[0].Title);
             }
-            Assert.Equal(2, objD.GetTaskItems("2").TaskList.Count);
+            CalendarEvents objToday = new CalendarEvents { UserID = 2, StartDate = DateTime.UtcNow.Date, EndDate = DateTime.UtcNow.Date.AddDays(1) };
+            Assert.Equal((2, 2), (objD.GetTaskItems("2").TaskList.Count, objD.GetCalendarEvents(objToday).Count));
             Assert.Equal("ok", Assert.Single(objD.GetUserCommentItems("1").UserCommentList).CommentText);
-            Assert.Equal(2, objD.GetCalendarEvents(new CalendarEvents { UserID = 2, StartDate = DateTime.UtcNow.Date, EndDate = DateTime.UtcNow.Date.AddDays(1) }).Count);
             Assert.Equal(2, objD.GetCalendarEventInfo(1).AssetList.Count);
             objD.OnTheFly();
             objD.OnTheFly();
             Assert.Equal("Document expired", objD.GetAlertItems("1", 1).AlertList.Single().Message);
             Assert.Equal((2, 2), (objF.GetManager<SearchManager>().test(), objF.GetManager<WorkflowManager>().test()));
+            objF.GetManager<DocumentManager>().SaveDocumentInfo(new DocumentMetadataDomainEntity { DocumentID = 2, IsDeleted = true });
+            Assert.Equal((1, 1), (objD.GetTaskItems("2").TaskList.Count, objD.GetCalendarEvents(objToday).Count));
         }
 
         private static void Once(Func<NotificationViewModelEntity.NotificationItems> objGet, Func<string, object> objMark, int intCount)
@@ -69,6 +71,9 @@ namespace Managers.Tests
             AlertManager objA = objF.GetManager<AlertManager>();
             Assert.True(objA.UpdateAlertMailData(Assert.Single(objA.GetAlertMailData(new AlertViewModelEntity.AlertItems { TaskID = intTask }).AlertList).TaskID, true));
             Assert.Single(objA.GetAlertMail().AlertList);
+            objF.GetManager<DashboardManager>().OnTheFly();
+            Assert.All(objA.GetAlertMail().AlertList, a => Assert.True(objA.UpdateAlertMailData(a.TaskID, true)));
+            Assert.Empty(objA.GetAlertMail().AlertList);
         }
     }
 }

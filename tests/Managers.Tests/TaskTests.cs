@@ -1,5 +1,6 @@
 using Entities.DomainEntities;
 using Entities.ViewModelEntities.FrontEndUser.Task;
+using Managers.Managers.Admin.Masters;
 using Managers.Managers.FrontEndUser.Document;
 using Managers.Managers.FrontEndUser.Task;
 using Xunit;
@@ -52,8 +53,8 @@ namespace Managers.Tests
             Assert.Equal("Flyer", T.CheckOutTask("" + objTask.UserID, ""));
             objTask.UserID = Level(1).UserID;
             Assert.Equal("approver1", T.UpdateIsCheckedOut(objTask));
-            T.UpdateTaskAccessRights(new TaskAccessRight { TaskID = objTask.TaskID, AccessRights = new() { new AccessRight() } });
-            Assert.Single(T.GetAccessRight(0, objDoc.DocumentID));
+            T.UpdateTaskAccessRights(new TaskAccessRight { TaskID = objTask.TaskID, AccessRights = new() { new AccessRight { UserGroupID = objF.GetManager<MasterManager>().SaveUserGroup(new UserGroup { UserGroupName = "Sales Readers" }) } } });
+            Assert.Equal("Sales Readers", Assert.Single(T.GetAccessRight(0, objDoc.DocumentID)).UserGroupName);
         }
 
         [Fact]

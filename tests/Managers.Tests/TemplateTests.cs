@@ -1,6 +1,8 @@
+using System.Linq;
 using Managers.Managers.Admin.Masters;
 using Managers.Managers.Admin.Templates;
 using Managers.Managers.Admin.Users;
+using Managers.Managers.FrontEndUser.Document;
 using Xunit;
 
 namespace Managers.Tests
@@ -23,8 +25,8 @@ namespace Managers.Tests
         [Fact]
         public void Folders()
         {
-            M.AssignDocTypeTemplate(new() { DocumentTypeID = 9, DocTypeTemplateID = T.SaveDocTypeTemplate(new() { TemplateName = "T", Folders = [new() { FolderName = "A" }], Metadata = [new() { MetadataID = M.SaveDocumentTypeMetadata(new() { MetadataName = "M" }) }] }) });
-            Assert.Equal("A", Assert.Single(M.GetFoldersInDocType(9)).FolderName);
+            M.AssignDocTypeTemplate(new() { DocumentTypeID = 9, DocTypeTemplateID = T.SaveDocTypeTemplate(new() { TemplateName = "T", Folders = [new() { FolderName = "A", UniqueFolderID = 2 }, new() { FolderName = "B", UniqueFolderID = 3, ParentFolderID = 2 }], Metadata = [new() { MetadataID = M.SaveDocumentTypeMetadata(new() { MetadataName = "M" }) }] }) });
+            Assert.Equal("A/B", objFactory.GetManager<DocumentManager>().GetFolderPath(9, M.GetFoldersInDocType(9).Single(f => f.FolderName == "B").FolderID));
             Assert.Equal("M", Assert.Single(M.GetMetadataInDocType(9)).MetadataName);
         }
 

@@ -2,7 +2,7 @@ namespace DAL
 {
     public partial class DocumentAccess
     {
-        private const string CampaignSql = "SELECT CampaignID, CampaignName, Description, BUID, CountryID, StatusID, IsDraft, StartDate, EndDate, CreatedBy AS UserID FROM Campaign WHERE CampaignID = @p0";
+        private const string CampaignSql = "SELECT CampaignID, CampaignName, Description, BUID, CountryID, StatusID, IsDraft, StartDate AS PublishDate, EndDate AS ExpiryDate, CreatedBy AS UserID FROM Campaign WHERE CampaignID = @p0";
         private const string CampaignAssetSql = "SELECT a.*, EXISTS (SELECT 1 FROM CampaignAsset c WHERE c.CampaignID = @p0 AND c.AssetID = a.AssetID) AS InCampaign FROM Asset a JOIN Document d USING (DocumentID) WHERE d.IsDeleted = 0 AND a.IsArchived = 0";
 
         public int AddExhangeUsers(string AssetId, string emailArray, int UserId) => Execute("INSERT INTO Exchange (AssetID, EmailID, UserID) SELECT a.value, TRIM(e.value), @p2 FROM json_each('[' || @p0 || ']') a, json_each('[\"' || REPLACE(@p1, ',', '\",\"') || '\"]') e WHERE TRIM(e.value) <> ''", AssetId, emailArray, UserId);

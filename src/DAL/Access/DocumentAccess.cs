@@ -54,7 +54,7 @@ namespace DAL
             return d;
         }
 
-        private DocumentDetails Detail(string t, int id) => Single<DocumentDetails>(Star + t + " WHERE " + t + "ID = @p0", id);
+        private DocumentDetails Detail(string t, int id) => Single<DocumentDetails>(Star + t + " WHERE IsDeleted = 0 AND " + t + "ID = @p0", id);
         private List<CommentDetails> Comments(string c, int id) => List<CommentDetails>("SELECT c.*, UserName FROM Comment c LEFT JOIN Users USING (UserID) WHERE " + c + " = @p0", id);
         private DocumentDetails Versions(DocumentDetails d, string w, int id) => Items(d, "SELECT *, UpdatedBy AS UserID, UpdatedDate AS CreatedDate FROM DocumentHistory WHERE DocumentID = " + w + " ORDER BY Version", id);
 

@@ -62,7 +62,7 @@ namespace DAL
 
         public int UpdateTaskAccessRights(TaskAccessRight objTask) => Execute("DELETE FROM AccessRight WHERE TaskID = @p0; INSERT INTO AccessRight (TaskID, DocumentID, UserGroupID, CanView, CanEdit) SELECT TaskID, DocumentID, value ->> 'UserGroupID', value ->> 'CanView', value ->> 'CanEdit' FROM Task, json_each(@p1) WHERE TaskID = @p0", objTask.TaskID, JsonSerializer.Serialize(objTask.AccessRights));
 
-        public List<AccessRight> GetAccessRight(int taskId, int documentId = 0, int draftId = 0) => List<AccessRight>("SELECT * FROM AccessRight WHERE TaskID = @p0 OR DocumentID = @p1 OR DraftID = @p2", taskId, documentId, draftId);
+        public List<AccessRight> GetAccessRight(int taskId, int documentId = 0, int draftId = 0) => List<AccessRight>("SELECT * FROM AccessRight JOIN UserGroup USING (UserGroupID) WHERE TaskID = @p0 OR DocumentID = @p1 OR DraftID = @p2", taskId, documentId, draftId);
 
         public IList<AutoPublishTaskEntity> GetTaskListForPublish() => List<AutoPublishTaskEntity>("SELECT MAX(TaskID) TaskID, 1 Type FROM Task JOIN Document d USING (DocumentID) WHERE d.Status = 'Approved' AND d.PublishDate <= CURRENT_TIMESTAMP GROUP BY DocumentID");
 

@@ -30,6 +30,8 @@ namespace Entities.DomainEntities
         public byte[] FileData { get; set; }
         public string Status { get; set; }
         public bool IsDeleted { get; set; }
+        public bool IsCheckedOut { get; set; }
+        public int CheckedOutBy { get; set; }
         public List<AssetDomainEntity> Assets { get; set; }
     }
 }
