@@ -40,7 +40,8 @@ namespace DAL
             return e;
         }
 
-        private DocumentMetadataDomainEntity Row(string t, string w, int id) => Single<DocumentMetadataDomainEntity>(Star + t + " WHERE IsDeleted = 0 AND " + t + "ID = " + w, id);
+        private T Row<T>(string t, string w, int id) where T : new() => Single<T>(Star + t + " WHERE IsDeleted = 0 AND " + t + "ID = " + w, id);
+        private DocumentMetadataDomainEntity Row(string t, string w, int id) => Row<DocumentMetadataDomainEntity>(t, w, id);
 
         private NewDocumentDomainEntity Approvers(NewDocumentDomainEntity e, string t, int id)
         {
@@ -54,7 +55,7 @@ namespace DAL
             return d;
         }
 
-        private DocumentDetails Detail(string t, int id) => Single<DocumentDetails>(Star + t + " WHERE IsDeleted = 0 AND " + t + "ID = @p0", id);
+        private DocumentDetails Detail(string t, int id) => Row<DocumentDetails>(t, "@p0", id);
         private List<CommentDetails> Comments(string c, int id) => List<CommentDetails>("SELECT c.*, UserName FROM Comment c LEFT JOIN Users USING (UserID) WHERE " + c + " = @p0", id);
         private DocumentDetails Versions(DocumentDetails d, string w, int id) => Items(d, "SELECT *, UpdatedBy AS UserID, UpdatedDate AS CreatedDate FROM DocumentHistory WHERE DocumentID = " + w + " ORDER BY Version", id);
 
