@@ -33,6 +33,7 @@ namespace Managers.Tests
             D.SaveCampaignInfoOnEdit(objC);
             Assert.Empty(C.GetCampaignDraftList(objS).Campaigns);
             Assert.Equal("Summer", Assert.Single(C.GetCampaignListByStatusID(objS).Campaigns).CampaignName);
+            Assert.Equal(("Summer", null), (C.GetCampaignDownloadImage(objC.CampaignID, intUser).CampaignName, C.GetCampaignDownloadImage(objC.CampaignID, intUser + 1)));
             DocumentMetadataDomainEntity objEdit = D.GetCampaignBasicDetailsForEdit(new NewDocumentDomainEntity { CampaignID = objC.CampaignID }).DocumentInfo;
             Assert.Equal(("Summer", "North", objC.PublishDate), (objEdit.CampaignName, objEdit.MetadataValues[0].Value, objEdit.PublishDate));
             Assert.Equal(new[] { true, false }, D.GetAllEditCampainAssetList(new AssetDomainEntity { CampaignID = objC.CampaignID }).AssetList.Select(a => a.InCampaign));

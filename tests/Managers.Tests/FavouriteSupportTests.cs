@@ -33,6 +33,7 @@ namespace Managers.Tests
             Assert.Single(F.GetDraftDocumentList(new CommonSearchItem { UserID = 1 }).Documents);
             F.MoveFavFolderDocument(objSub.Documents[0].FavDocumentID.ToString(), intSub.ToString(), intHome, 1);
             Assert.Equal(new[] { "Sub" }, F.GetSubFoldersAndDocuments(new CommonSearchItem { UserID = 1, FolderID = intHome }).Folders.Select(f => f.FolderName));
+            Assert.False(F.MoveFavFolderDocument("", intHome.ToString(), intSub, 1).IsSuccess);
             F.DeleteFavFolder(new Folder { FolderID = intHome }, 1);
             Assert.Empty(F.GetFavouriteItems("1").Items);
             Assert.Equal(1, F.GetAllFavFolder(1).Tables[0].Rows.Count);

@@ -16,8 +16,11 @@ namespace DAL
 
         public CampaignBase GetCampaignDownloadImage(int CampaignID, int UserID)
         {
-            CampaignBase objCampaign = Single<CampaignBase>("SELECT * FROM Campaign WHERE CampaignID = @p0", CampaignID);
-            objCampaign.Images = List<AssetDomainEntity>(CampaignImages, CampaignID);
+            CampaignBase objCampaign = Single<CampaignBase>("SELECT * FROM Campaign WHERE CampaignID = @p0 AND CreatedBy = @p1", CampaignID, UserID);
+            if (objCampaign != null)
+            {
+                objCampaign.Images = List<AssetDomainEntity>(CampaignImages, CampaignID);
+            }
             return objCampaign;
         }
 

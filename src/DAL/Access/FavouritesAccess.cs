@@ -34,7 +34,7 @@ namespace DAL
             return Done(intDone + Execute("DELETE FROM FavDocument WHERE UserID = @p0 AND " + InList("@p1", "FavDocumentID"), UserId, FavDocumentArray));
         }
 
-        public ResultSet MoveFavFolderDocument(string FavDocumentArray, string FavFolderArray, int ParentFavFolderId, int UserId) => Done(Execute("UPDATE FavDocument SET FavFolderID = @p2 WHERE UserID = @p0 AND " + InList("@p1", "FavDocumentID"), UserId, FavDocumentArray, ParentFavFolderId) + Execute("UPDATE FavFolder SET ParentFavFolderID = @p2 WHERE UserID = @p0 AND FavFolderID <> @p2 AND " + InList("@p1", "FavFolderID"), UserId, FavFolderArray, ParentFavFolderId));
+        public ResultSet MoveFavFolderDocument(string FavDocumentArray, string FavFolderArray, int ParentFavFolderId, int UserId) => Done(Execute("UPDATE FavDocument SET FavFolderID = @p2 WHERE UserID = @p0 AND " + InList("@p1", "FavDocumentID"), UserId, FavDocumentArray, ParentFavFolderId) + Execute("WITH RECURSIVE a(ID) AS (SELECT @p2 UNION SELECT ParentFavFolderID FROM FavFolder JOIN a ON FavFolderID = a.ID) UPDATE FavFolder SET ParentFavFolderID = @p2 WHERE UserID = @p0 AND FavFolderID NOT IN a AND " + InList("@p1", "FavFolderID"), UserId, FavFolderArray, ParentFavFolderId));
         public DataSet GetAllFavFolder(int UserId) => GetAllPopUpFavFolder(UserId);
 
         public DataSet GetAllPopUpFavFolder(int UserId)
