@@ -13,13 +13,13 @@ namespace Managers.Managers.LogIn
         /// <returns>Login details found for the user name.</returns>
         public Login IsAuthenticated(string userName)
         {
-            ILogInAccess objIChangePasswordAccessLayer = DataAccessFactory.GetLogInInterface();
-            return objIChangePasswordAccessLayer.IsAuthenticated(userName);
+            ILogInAccess objILogInAccessLayer = DataAccessFactory.GetLogInInterface();
+            return objILogInAccessLayer.IsAuthenticated(userName);
         }
         public Login GetAppUserGroupRightBYGroupID(Login objUser)
         {
-            ILogInAccess objIChangePasswordAccessLayer = DataAccessFactory.GetLogInInterface();
-            return objIChangePasswordAccessLayer.GetAppUserGroupRightBYGroupID(objUser);
+            ILogInAccess objILogInAccessLayer = DataAccessFactory.GetLogInInterface();
+            return objILogInAccessLayer.GetAppUserGroupRightBYGroupID(objUser);
         }
 
         //<summary>
@@ -29,8 +29,8 @@ namespace Managers.Managers.LogIn
         // <returns>UserID for the sent username</returns>
         public int GetUserID(string userName)
         {
-            ILogInAccess objIChangePasswordAccessLayer = DataAccessFactory.GetLogInInterface();
-            return objIChangePasswordAccessLayer.GetUserID(userName);
+            ILogInAccess objILogInAccessLayer = DataAccessFactory.GetLogInInterface();
+            return objILogInAccessLayer.GetUserID(userName);
         }
     }
 }

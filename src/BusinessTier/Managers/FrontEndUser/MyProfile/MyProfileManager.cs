@@ -10,16 +10,16 @@ namespace Managers.Managers.FrontEndUser.MyProfile
         {
             IMyProfileAccess objIMyProfileAccessLayer = DataAccessFactory.GetMyProfileInterface();
             UserManagementViewModelEntities userManagement = new UserManagementViewModelEntities();
-            User us = objIMyProfileAccessLayer.UserGetById(userid);
-            userManagement.UserId = us.UserID;
-            userManagement.UserName = us.UserName;
-            userManagement.FirstName = us.FirstName;
-            userManagement.LastName = us.LastName;
-            userManagement.EmailID = us.EmailID;
-            userManagement.StatusForEdit = us.StatusForEdit;
-            userManagement.PhoneNo = us.PhoneNo;
-            userManagement.Address = us.Address;
-            userManagement.SelectedDateFormat = us.SelectedDateFormat;
+            User objUser = objIMyProfileAccessLayer.UserGetById(userid);
+            userManagement.UserId = objUser.UserID;
+            userManagement.UserName = objUser.UserName;
+            userManagement.FirstName = objUser.FirstName;
+            userManagement.LastName = objUser.LastName;
+            userManagement.EmailID = objUser.EmailID;
+            userManagement.StatusForEdit = objUser.StatusForEdit;
+            userManagement.PhoneNo = objUser.PhoneNo;
+            userManagement.Address = objUser.Address;
+            userManagement.SelectedDateFormat = objUser.SelectedDateFormat;
             return userManagement;
         }
 

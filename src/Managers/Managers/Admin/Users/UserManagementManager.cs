@@ -12,34 +12,34 @@ namespace Managers.Managers.Admin.Users
         public int AddADUserIntoDB(UserManagementViewModelEntities userViewModelEntity)
         {
             IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
-            User arte = new User();
-            arte.UserName = userViewModelEntity.UserName;
-            arte.FirstName = userViewModelEntity.FirstName;
-            arte.LastName = userViewModelEntity.LastName;
-            arte.EmailID = userViewModelEntity.EmailID;
-            arte.Address = userViewModelEntity.Address;
-            arte.PhoneNo = userViewModelEntity.PhoneNo;
-            arte.StatusForEdit = userViewModelEntity.StatusForEdit;
-            arte.CreatedBy = userViewModelEntity.CreatedBy;
-            arte.UserTypeId = userViewModelEntity.UserTypeId;
-            arte.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
-            arte.UserGroupID = userViewModelEntity.UserGroupID;
-            return _iUserManagementAccess.AddADUserIntoDB(arte);
+            User objUser = new User();
+            objUser.UserName = userViewModelEntity.UserName;
+            objUser.FirstName = userViewModelEntity.FirstName;
+            objUser.LastName = userViewModelEntity.LastName;
+            objUser.EmailID = userViewModelEntity.EmailID;
+            objUser.Address = userViewModelEntity.Address;
+            objUser.PhoneNo = userViewModelEntity.PhoneNo;
+            objUser.StatusForEdit = userViewModelEntity.StatusForEdit;
+            objUser.CreatedBy = userViewModelEntity.CreatedBy;
+            objUser.UserTypeId = userViewModelEntity.UserTypeId;
+            objUser.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
+            objUser.UserGroupID = userViewModelEntity.UserGroupID;
+            return _iUserManagementAccess.AddADUserIntoDB(objUser);
         }
 
         public int UpdateUserDetails(UserManagementViewModelEntities userViewModelEntity)
         {
             IUserManagementAccess _iUserManagementAccess = DataAccessFactory.GetUserManagementInterface();
-            User arte = new User();
-            arte.UserID = userViewModelEntity.UserId;
-            arte.Address = userViewModelEntity.Address;
-            arte.PhoneNo = userViewModelEntity.PhoneNo;
-            arte.StatusForEdit = userViewModelEntity.StatusForEdit;
-            arte.UpdatedBy = userViewModelEntity.UpdatedBy;
-            arte.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
-            arte.UserGroupID = userViewModelEntity.UserGroupID;
+            User objUser = new User();
+            objUser.UserID = userViewModelEntity.UserId;
+            objUser.Address = userViewModelEntity.Address;
+            objUser.PhoneNo = userViewModelEntity.PhoneNo;
+            objUser.StatusForEdit = userViewModelEntity.StatusForEdit;
+            objUser.UpdatedBy = userViewModelEntity.UpdatedBy;
+            objUser.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
+            objUser.UserGroupID = userViewModelEntity.UserGroupID;
 
-            return _iUserManagementAccess.UpdateUserDetails(arte);
+            return _iUserManagementAccess.UpdateUserDetails(objUser);
         }
 
         public int DeleteUser(int UserId)

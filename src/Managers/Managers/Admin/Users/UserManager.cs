@@ -12,39 +12,39 @@ namespace Managers.Managers.Admin.Users
         public int AddADUserIntoDB(UserManagementViewModelEntities userViewModelEntity)
         {
             IUser _iUserAccess = DataAccessFactory.GetUserInterface();
-            User arte = new User();
-            arte.UserName = userViewModelEntity.UserName;
-            arte.FirstName = userViewModelEntity.FirstName;
-            arte.LastName = userViewModelEntity.LastName;
-            arte.EmailID = userViewModelEntity.EmailID;
-            arte.Address = userViewModelEntity.Address;
-            arte.PhoneNo = userViewModelEntity.PhoneNo;
-            arte.StatusForEdit = userViewModelEntity.StatusForEdit;
-            arte.CreatedBy = userViewModelEntity.CreatedBy;
-            arte.UserTypeId = userViewModelEntity.UserTypeId;
-            arte.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
-            arte.UserGroupID = userViewModelEntity.UserGroupID;
-            arte.Password = userViewModelEntity.Password;
-            return _iUserAccess.AddADUserIntoDB(arte);
+            User objUser = new User();
+            objUser.UserName = userViewModelEntity.UserName;
+            objUser.FirstName = userViewModelEntity.FirstName;
+            objUser.LastName = userViewModelEntity.LastName;
+            objUser.EmailID = userViewModelEntity.EmailID;
+            objUser.Address = userViewModelEntity.Address;
+            objUser.PhoneNo = userViewModelEntity.PhoneNo;
+            objUser.StatusForEdit = userViewModelEntity.StatusForEdit;
+            objUser.CreatedBy = userViewModelEntity.CreatedBy;
+            objUser.UserTypeId = userViewModelEntity.UserTypeId;
+            objUser.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
+            objUser.UserGroupID = userViewModelEntity.UserGroupID;
+            objUser.Password = userViewModelEntity.Password;
+            return _iUserAccess.AddADUserIntoDB(objUser);
         }
 
         public int UpdateUserDetails(UserManagementViewModelEntities userViewModelEntity)
         {
             IUser _iUserAccess = DataAccessFactory.GetUserInterface();
-            User arte = new User();
-            arte.UserID = userViewModelEntity.UserId;
-            arte.Address = userViewModelEntity.Address;
-            arte.PhoneNo = userViewModelEntity.PhoneNo;
-            arte.StatusForEdit = userViewModelEntity.StatusForEdit;
-            arte.UpdatedBy = userViewModelEntity.UpdatedBy;
-            arte.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
-            arte.UserGroupID = userViewModelEntity.UserGroupID;
-            arte.UserName = userViewModelEntity.UserName;
-            arte.FirstName = userViewModelEntity.FirstName;
-            arte.LastName = userViewModelEntity.LastName;
-            arte.EmailID = userViewModelEntity.EmailID;
+            User objUser = new User();
+            objUser.UserID = userViewModelEntity.UserId;
+            objUser.Address = userViewModelEntity.Address;
+            objUser.PhoneNo = userViewModelEntity.PhoneNo;
+            objUser.StatusForEdit = userViewModelEntity.StatusForEdit;
+            objUser.UpdatedBy = userViewModelEntity.UpdatedBy;
+            objUser.SelectedDateFormat = userViewModelEntity.SelectedDateFormat;
+            objUser.UserGroupID = userViewModelEntity.UserGroupID;
+            objUser.UserName = userViewModelEntity.UserName;
+            objUser.FirstName = userViewModelEntity.FirstName;
+            objUser.LastName = userViewModelEntity.LastName;
+            objUser.EmailID = userViewModelEntity.EmailID;
             
-            return _iUserAccess.UpdateUserDetails(arte);
+            return _iUserAccess.UpdateUserDetails(objUser);
         }
 
         public int DeleteUser(int UserId)
@@ -94,8 +94,8 @@ namespace Managers.Managers.Admin.Users
 
         public List<CustomHirarchy> GetCustomHirarchy()
         {
-            IUser objUser = DataAccessFactory.GetUserInterface();
-            return objUser.GetCustomHirarchy();
+            IUser _iUserAccess = DataAccessFactory.GetUserInterface();
+            return _iUserAccess.GetCustomHirarchy();
         }
 
         public List<FolderStructure> GetFolderStructure(int DepatId)

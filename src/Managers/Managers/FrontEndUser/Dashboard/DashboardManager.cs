@@ -21,14 +21,14 @@ namespace Managers.Managers.FrontEndUser.Dashboard
 
         public UserCommentViewEntityModel.UserCommentItems GetUserCommentItems(string userID)
         {
-            IDashboardAccess _IUserCommentAccess = DataAccessFactory.GetDashboardInterface();
-            return _IUserCommentAccess.GetUserCommentItems(userID);
+            IDashboardAccess _IDashboardAccess = DataAccessFactory.GetDashboardInterface();
+            return _IDashboardAccess.GetUserCommentItems(userID);
         }
 
         public UserCommentViewEntityModel.clsUserComment GetUserCommentList(UserCommentViewEntityModel.clsUserComment objComment)
         {
-            IDashboardAccess _IUserCommentAccess = DataAccessFactory.GetDashboardInterface();
-            return _IUserCommentAccess.GetUserCommentList(objComment);
+            IDashboardAccess _IDashboardAccess = DataAccessFactory.GetDashboardInterface();
+            return _IDashboardAccess.GetUserCommentList(objComment);
         }
 
         public TaskViewModelEntity.TaskItems GetTaskItems(string userID)
