@@ -7,7 +7,6 @@ namespace Managers.Managers.FrontEndUser.Notification
 {
     public  class NotificationManager: ManagerBaseGeneric<NotificationViewModelEntity> 
     {
-        private bool status;
         public NotificationViewModelEntity.NotificationItems GetTaskNotificationItems()
         {
             INotificationAccess objINotificationAccesslayer = DataAccessFactory.GetNotificationInterface();
@@ -16,8 +15,7 @@ namespace Managers.Managers.FrontEndUser.Notification
         public bool UpdateTaskNotificationItems(int notificationID, bool status)
         {
             INotificationAccess objINotificationAccessLayer = DataAccessFactory.GetNotificationInterface();
-            status = objINotificationAccessLayer.UpdateTaskNotificationItems(notificationID, status);
-            return status;
+            return objINotificationAccessLayer.UpdateTaskNotificationItems(notificationID, status);
         }
         //Document Notification Functions
         public NotificationViewModelEntity.NotificationItems GetDocumentNotificationItems()
@@ -28,8 +26,7 @@ namespace Managers.Managers.FrontEndUser.Notification
         public bool UpdateDocumentNotificationItems(int notificationID, bool status)
         {
             INotificationAccess objINotificationAccessLayer = DataAccessFactory.GetNotificationInterface();
-            status = objINotificationAccessLayer.UpdateDocumentNotificationItems(notificationID, status);
-            return status;
+            return objINotificationAccessLayer.UpdateDocumentNotificationItems(notificationID, status);
         }
 
         public NotificationViewModelEntity.NotificationItems GetNotificationItems(string userID, int counter, int selectedPage)

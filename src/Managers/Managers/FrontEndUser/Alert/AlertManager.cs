@@ -31,8 +31,7 @@ namespace Managers.Managers.FrontEndUser.Alert
         public bool UpdateAlertMailData(int TaskID, bool status)
         {
             IAlertAccess _IAlertAccess = DataAccessFactory.GetAlertInterface();
-            status = _IAlertAccess.UpdateAlertMailData(TaskID, status);
-            return status;
+            return _IAlertAccess.UpdateAlertMailData(TaskID, status);
         }
 
         public AlertViewModelEntity.AlertItems GetAlertMailData(AlertViewModelEntity.AlertItems objAlert)
